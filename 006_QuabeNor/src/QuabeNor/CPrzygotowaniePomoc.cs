@@ -2,7 +2,6 @@ using System.Xml.Serialization;
 using BravaTor;
 using GWOPConversion;
 using System.Xml;
-using OMCommon;
 
 namespace QuabeNor
 {

@@ -227,7 +227,7 @@ namespace QuabeNor
                 SprawdzBeneficjentaKorespondencja(ref lista,beneficjentForm);
             }
             int nWier = 1;
-            foreach (Pozycje.CPodmiot data in OSekcjaA.OOsobyUpowaznioneDoPodpisania.SekcjaA_ListaPodmiotow)
+            foreach (QuabeNor.CPodmiot data in OSekcjaA.OOsobyUpowaznioneDoPodpisania.SekcjaA_ListaPodmiotow)
             {
                 if (data.NAZWA == "" || data.NAZWA == null)
                 {

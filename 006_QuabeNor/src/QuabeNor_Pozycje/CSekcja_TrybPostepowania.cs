@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using BravaTor;
 using GWOPConversion;
 using System.Xml;
-using OMCommon;
 
 namespace QuabeNor.Pozycje
 {

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Xml;
 using GWPBaseObj;
 using BravaTor;
-using GWOPUtils;
 using QuabeNor.Pozycje;
 using GWOPConversion;
 

@@ -48,7 +48,6 @@ namespace GWOPForms
 
         public Projekt(CAppContext ctx) : this(ctx, null)
         {
-            this.InitializeComponent();
         }
 
         public Projekt(CAppContext ctx, CError err) : base(ctx, err)

@@ -1,5 +1,4 @@
 using System;
-using GWOPUtils;
 
 namespace VelvoTra
 {

@@ -3,7 +3,6 @@ using GWOPConversion;
 using BravaTor;
 using System.Xml;
 using System.Xml.Serialization;
-using GWOPUtils;
 using System.Windows.Forms;
 
 namespace VelvoTra

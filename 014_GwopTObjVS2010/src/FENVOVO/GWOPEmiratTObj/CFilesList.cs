@@ -1,6 +1,5 @@
 using System.Xml;
 using System.Xml.Serialization;
-using GWOPUtils;
 
 namespace GwopTObj
 {

@@ -5,9 +5,7 @@ using System.Xml.Serialization;
 //
 using GWPBaseObj;
 //
-using GWOPDictionaries;
 using GWOPConversion;
-using GWOPUtils;
 using OMObj;
 using System.Data;
 using BravaTor;

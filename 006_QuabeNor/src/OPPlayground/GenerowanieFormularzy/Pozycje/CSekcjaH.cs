@@ -10,7 +10,7 @@ namespace QuabeNor.Pozycje
     {
         #region POLA
         [XmlIgnoreAttribute]
-        public QuabeNor.Pozycje.CSekcjaH_WskaznikiLista PARENT;
+        public QuabeNor.CSekcjaH_WskaznikiLista PARENT;
 
         //Private & Public fields
         //POLA WYPELNIANE PRZEZ MODEL

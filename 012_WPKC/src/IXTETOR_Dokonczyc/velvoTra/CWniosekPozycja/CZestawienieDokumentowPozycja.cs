@@ -5,7 +5,6 @@ using GWOPConversion;
 using BravaTor;
 using System.Windows.Forms;
 using System.Xml;
-using GWOPUtils;
 using System.Drawing;
 
 namespace VelvoTra

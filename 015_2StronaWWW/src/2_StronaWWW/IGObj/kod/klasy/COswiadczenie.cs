@@ -1,5 +1,4 @@
 using System;
-using GWOPDictionaries;
 using System.Xml.Serialization;
 using System.Xml;
 using GWOPConversion;

@@ -1,4 +1,3 @@
-using GWOPDictionaries;
 using System.Xml.Serialization;
 using System.Xml;
 using GWOPConversion;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using GWOPUtils;
 using GWOPConversion;
 
 namespace GwopTObj

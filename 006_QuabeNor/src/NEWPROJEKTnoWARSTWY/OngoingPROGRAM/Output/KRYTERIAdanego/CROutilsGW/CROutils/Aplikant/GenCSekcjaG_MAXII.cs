@@ -1,14 +1,8 @@
 using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using MIGlobal;
-using OPUtils;
 using System.Data.OleDb;
 using OMUtils;
-using Binding;
-using OMODataManager;
-using OPConversion;
-using GWOPWML;
 using System.Data.Odbc;
 using System.Windows.Forms;
 using System.Xml;

@@ -1,10 +1,7 @@
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using OPUtils;
 using System.Data.OleDb;
 using OMUtils;
-using Binding;
-using OMODataManager;
 
 using System.Windows.Forms;
 using System.Xml;
