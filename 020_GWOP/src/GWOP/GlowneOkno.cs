@@ -1,8 +1,14 @@
 namespace GWOPForms
 {
+    using BravaTor;
+    using GWOPBaseForm;
     using GWOPCtx;
+    using GWPBaseObj;
+    using OMHelp;
     using PriveTec;
     using System;
+    using System.Collections.Generic;
+    using System.Diagnostics;
     using System.Drawing;
     using System.Windows.Forms;
 
@@ -11,13 +17,15 @@ namespace GWOPForms
     /// </summary>
     public class GlowneOkno : Form
     {
+        private const string FILTR_XML = "Pliki XML (*.xml)|*.xml|Wszystkie pliki (*.*)|*.*";
+
         private CAppContext m_objAppCtx;
+        private List<CError> m_listBledy = new List<CError>();
         private OM_Panel oM_PanelTytul;
         private Label labelTytul;
         private MenuStrip menuStrip1;
-        private ToolStripMenuItem wniosekToolStripMenuItem;
-        private ToolStripMenuItem projektToolStripMenuItem;
         private Label labelWniosek;
+        private ListBox listBoxBledy;
 
         public GlowneOkno(CAppContext ctx)
         {
@@ -49,34 +57,332 @@ namespace GWOPForms
             }
         }
 
+        private static string Opis(CWniosekBase w, string nazwa)
+        {
+            if (w == null)
+                return "";
+            return String.Format("{0}{1}{2}", nazwa, w.FILE_NAME == "" ? "" : " [" + w.FILE_NAME + "]", w.MODYFIKOWANO ? " (zmieniony)" : "");
+        }
+
         private void PokazWniosek()
         {
             VelvoTra.CWniosek w = this.m_objAppCtx.Wniosek;
-            this.labelWniosek.Text = w == null ? "" : String.Format(
-                "Wniosek o płatność: {0}\r\nPriorytet: {1}\r\nDziałanie: {2}\r\nPoddziałanie: {3}\r\nNumer umowy: {4}{5}",
-                w.PROJEKT_NAZWA, w.PROJEKT_PRIORYTET, w.PROJEKT_DZIALANIE, w.PROJEKT_PODDZIALANIE, w.PROJEKT_NUMER_UMOWY,
-                w.MODYFIKOWANO ? "\r\n(zmieniony)" : "");
+            this.labelWniosek.Text = String.Format(
+                "Wniosek o płatność: {0}\r\n    Priorytet: {1}\r\n    Działanie: {2}\r\n    Poddziałanie: {3}\r\n    Numer umowy: {4}\r\n" +
+                "Wniosek aplikacyjny T: {5}\r\nWniosek o płatność T: {6}\r\nWniosek IG: {7}",
+                Opis(w, w.PROJEKT_NAZWA), w.PROJEKT_PRIORYTET, w.PROJEKT_DZIALANIE, w.PROJEKT_PODDZIALANIE, w.PROJEKT_NUMER_UMOWY,
+                Opis(this.m_objAppCtx.WniosekAplT, "otwarty"), Opis(this.m_objAppCtx.WnopT, "otwarty"), Opis(this.m_objAppCtx.WniosekIG, "otwarty"));
+        }
+
+        /// <summary>
+        /// Przed zamknięciem lub zastąpieniem zmienionego wniosku pyta o zapis; false - rezygnacja
+        /// </summary>
+        private bool ZapytajOZapis(CWniosekBase w, string nazwa, Action<string> zapisz)
+        {
+            if (w == null || !w.MODYFIKOWANO)
+                return true;
+            DialogResult wynik = MessageBox.Show(this, String.Format("{0} został zmieniony. Zapisać zmiany?", nazwa), nazwa,
+                MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            if (wynik == DialogResult.Cancel)
+                return false;
+            if (wynik == DialogResult.Yes)
+                return this.Zapisz(w, zapisz);
+            return true;
+        }
+
+        private bool Zapisz(CWniosekBase w, Action<string> zapisz)
+        {
+            string plik = this.DajPlikDoZapisu(w.FILE_NAME);
+            if (plik == null)
+                return false;
+            return this.Wykonaj(delegate
+            {
+                zapisz(plik);
+                w.MODYFIKOWANO = false;
+            });
+        }
+
+        private string DajPlikDoOtwarcia()
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = FILTR_XML;
+                return dlg.ShowDialog(this) == DialogResult.OK ? dlg.FileName : null;
+            }
+        }
+
+        private string DajPlikDoZapisu(string plik)
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = FILTR_XML;
+                dlg.FileName = plik;
+                return dlg.ShowDialog(this) == DialogResult.OK ? dlg.FileName : null;
+            }
+        }
+
+        private bool Wykonaj(MethodInvoker akcja)
+        {
+            try
+            {
+                akcja();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, "GWOP", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+            finally
+            {
+                this.PokazWniosek();
+            }
         }
 
         #endregion
 
-        #region Polecenia
+        #region Lista błędów
 
-        private void projektToolStripMenuItem_Click(object sender, EventArgs e)
+        public void PokazBledy(List<CError> bledy, List<CError> ostrzezenia)
+        {
+            this.m_listBledy.Clear();
+            this.listBoxBledy.Items.Clear();
+            foreach (CError err in bledy)
+            {
+                this.m_listBledy.Add(err);
+                this.listBoxBledy.Items.Add(err.ErrorDecription);
+            }
+            foreach (CError err in ostrzezenia)
+            {
+                this.m_listBledy.Add(err);
+                this.listBoxBledy.Items.Add("Ostrzeżenie: " + err.ErrorDecription);
+            }
+            if (this.m_listBledy.Count == 0)
+            {
+                this.listBoxBledy.Items.Add("Nie znaleziono błędów");
+            }
+        }
+
+        /// <summary>
+        /// Otwiera formularz, którego dotyczy błąd, z zaznaczoną kontrolką
+        /// </summary>
+        public void OtworzBlad(CError err)
+        {
+            if (err.TypeForm != null && typeof(BaseForm).IsAssignableFrom(err.TypeForm))
+            {
+                this.OtworzOkno((Form)Activator.CreateInstance(err.TypeForm, this.m_objAppCtx, err));
+            }
+        }
+
+        private void listBoxBledy_DoubleClick(object sender, EventArgs e)
+        {
+            int i = this.listBoxBledy.SelectedIndex;
+            if (i >= 0 && i < this.m_listBledy.Count)
+            {
+                this.OtworzBlad(this.m_listBledy[i]);
+            }
+        }
+
+        #endregion
+
+        #region Polecenia - wniosek o płatność
+
+        private void ZapiszWniosek(string plik)
+        {
+            this.m_objAppCtx.Wniosek.PrzedZapisem();
+            VelvoTra.OBJHelper.ZapiszDoXML(plik, this.m_objAppCtx.Wniosek);
+        }
+
+        private bool ZapytajOZapisWniosku()
+        {
+            return this.ZapytajOZapis(this.m_objAppCtx.Wniosek, "Wniosek o płatność", this.ZapiszWniosek);
+        }
+
+        private void wniosekNowy_Click(object sender, EventArgs e)
+        {
+            if (this.ZapytajOZapisWniosku())
+                this.Wykonaj(this.m_objAppCtx.InicjujWniosek);
+        }
+
+        private void wniosekOtworz_Click(object sender, EventArgs e)
+        {
+            string plik;
+            if (this.ZapytajOZapisWniosku() && (plik = this.DajPlikDoOtwarcia()) != null)
+                this.Wykonaj(delegate { this.m_objAppCtx.Wniosek = VelvoTra.OBJHelper.OtworzZXML(plik); });
+        }
+
+        private void wniosekZapisz_Click(object sender, EventArgs e)
+        {
+            this.Zapisz(this.m_objAppCtx.Wniosek, this.ZapiszWniosek);
+        }
+
+        private void wniosekSprawdz_Click(object sender, EventArgs e)
+        {
+            this.Wykonaj(delegate
+            {
+                List<CError> ostrzezenia = new List<CError>();
+                List<CError> bledy = VelvoTra.CWniosek.Sprawdz(this.m_objAppCtx.Wniosek, null, typeof(Projekt), null, null, null, null, null, ref ostrzezenia);
+                this.PokazBledy(bledy, ostrzezenia);
+            });
+        }
+
+        private void wniosekProjekt_Click(object sender, EventArgs e)
         {
             this.OtworzOkno(new Projekt(this.m_objAppCtx));
         }
 
         #endregion
 
+        #region Polecenia - wniosek aplikacyjny T
+
+        private void ZapiszWniosekAplT(string plik)
+        {
+            QuabeNor.OBJHelper.ZapiszDoXML(plik, this.m_objAppCtx.WniosekAplT);
+        }
+
+        private bool ZapytajOZapisWnioskuAplT()
+        {
+            return this.ZapytajOZapis(this.m_objAppCtx.WniosekAplT, "Wniosek aplikacyjny T", this.ZapiszWniosekAplT);
+        }
+
+        private void aplTNowy_Click(object sender, EventArgs e)
+        {
+            if (this.ZapytajOZapisWnioskuAplT())
+                this.Wykonaj(this.m_objAppCtx.InicjujWniosekAplT);
+        }
+
+        private void aplTOtworz_Click(object sender, EventArgs e)
+        {
+            string plik;
+            if (this.ZapytajOZapisWnioskuAplT() && (plik = this.DajPlikDoOtwarcia()) != null)
+                this.Wykonaj(delegate { this.m_objAppCtx.WniosekAplT = QuabeNor.OBJHelper.OtworzZXML(plik); });
+        }
+
+        private void aplTZapisz_Click(object sender, EventArgs e)
+        {
+            if (this.m_objAppCtx.WniosekAplT != null)
+                this.Zapisz(this.m_objAppCtx.WniosekAplT, this.ZapiszWniosekAplT);
+        }
+
+        private void aplTSprawdz_Click(object sender, EventArgs e)
+        {
+            if (this.m_objAppCtx.WniosekAplT != null)
+                this.Wykonaj(delegate
+                {
+                    List<CError> ostrzezenia = new List<CError>();
+                    List<CError> bledy = QuabeNor.CWniosekAplT.Sprawdz(ref ostrzezenia, this.m_objAppCtx.WniosekAplT, null, null, null, null, null, null, null, null);
+                    this.PokazBledy(bledy, ostrzezenia);
+                });
+        }
+
+        #endregion
+
+        #region Polecenia - wniosek o płatność T
+
+        private void ZapiszWnopT(string plik)
+        {
+            GwopTObj.OBJHelper.ZapiszDoXML(plik, this.m_objAppCtx.WnopT);
+        }
+
+        private bool ZapytajOZapisWnopT()
+        {
+            return this.ZapytajOZapis(this.m_objAppCtx.WnopT, "Wniosek o płatność T", this.ZapiszWnopT);
+        }
+
+        private void wnopTNowy_Click(object sender, EventArgs e)
+        {
+            if (this.ZapytajOZapisWnopT())
+                this.Wykonaj(this.m_objAppCtx.InicjujWniosekPlT);
+        }
+
+        private void wnopTOtworz_Click(object sender, EventArgs e)
+        {
+            string plik;
+            if (this.ZapytajOZapisWnopT() && (plik = this.DajPlikDoOtwarcia()) != null)
+                this.Wykonaj(delegate
+                {
+                    this.m_objAppCtx.WnopT = GwopTObj.OBJHelper.OtworzZXML(plik);
+                    this.m_objAppCtx.WnopT.MODYFIKOWANO = false;
+                });
+        }
+
+        private void wnopTZapisz_Click(object sender, EventArgs e)
+        {
+            if (this.m_objAppCtx.WnopT != null)
+                this.Zapisz(this.m_objAppCtx.WnopT, this.ZapiszWnopT);
+        }
+
+        private void wnopTSprawdz_Click(object sender, EventArgs e)
+        {
+            if (this.m_objAppCtx.WnopT != null)
+                this.Wykonaj(delegate
+                {
+                    List<CError> ostrzezenia = new List<CError>();
+                    List<CError> bledy = GwopTObj.CWnopT.Sprawdz(ref ostrzezenia, this.m_objAppCtx.WnopT, null, null, null, null, null, null);
+                    this.PokazBledy(bledy, ostrzezenia);
+                });
+        }
+
+        #endregion
+
+        #region Polecenia - wniosek IG
+
+        private void igNowy_Click(object sender, EventArgs e)
+        {
+            this.Wykonaj(this.m_objAppCtx.InicjujWniosekIG);
+        }
+
+        private void igSprawdz_Click(object sender, EventArgs e)
+        {
+            if (this.m_objAppCtx.WniosekIG != null)
+                this.Wykonaj(delegate
+                {
+                    List<CError> ostrzezenia = new List<CError>();
+                    List<CError> bledy = GWPIGObj.CWniosek.Sprawdz(ref ostrzezenia, this.m_objAppCtx.WniosekIG, null, null, null, null, null);
+                    this.PokazBledy(bledy, ostrzezenia);
+                });
+        }
+
+        #endregion
+
+        private void pomoc_Click(object sender, EventArgs e)
+        {
+            this.Wykonaj(delegate
+            {
+                string plik = CHelp.DajIndeks();
+                // Mono nie otwiera dokumentu przez powłokę: przeglądarkę wskazuje xdg-open
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + plik + "\"");
+                else
+                    Process.Start(plik);
+            });
+        }
+
+        private void GlowneOkno_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = !(this.ZapytajOZapisWniosku() && this.ZapytajOZapisWnioskuAplT() && this.ZapytajOZapisWnopT());
+        }
+
+        private ToolStripMenuItem DodajMenu(string tekst, params ToolStripItem[] polecenia)
+        {
+            ToolStripMenuItem menu = new ToolStripMenuItem(tekst);
+            menu.DropDownItems.AddRange(polecenia);
+            this.menuStrip1.Items.Add(menu);
+            return menu;
+        }
+
+        private static ToolStripMenuItem Polecenie(string tekst, EventHandler akcja)
+        {
+            return new ToolStripMenuItem(tekst, null, akcja);
+        }
+
         private void InitializeComponent()
         {
             this.oM_PanelTytul = new OM_Panel();
             this.labelTytul = new Label();
             this.menuStrip1 = new MenuStrip();
-            this.wniosekToolStripMenuItem = new ToolStripMenuItem();
-            this.projektToolStripMenuItem = new ToolStripMenuItem();
             this.labelWniosek = new Label();
+            this.listBoxBledy = new ListBox();
             this.oM_PanelTytul.SuspendLayout();
             this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
@@ -86,7 +392,7 @@ namespace GWOPForms
             this.oM_PanelTytul.Controls.Add(this.labelTytul);
             this.oM_PanelTytul.Dock = DockStyle.Top;
             this.oM_PanelTytul.Name = "oM_PanelTytul";
-            this.oM_PanelTytul.Size = new Size(640, 48);
+            this.oM_PanelTytul.Size = new Size(720, 48);
             //
             // labelTytul
             //
@@ -100,31 +406,48 @@ namespace GWOPForms
             //
             // menuStrip1
             //
-            this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.wniosekToolStripMenuItem });
             this.menuStrip1.Name = "menuStrip1";
-            //
-            // wniosekToolStripMenuItem
-            //
-            this.wniosekToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.projektToolStripMenuItem });
-            this.wniosekToolStripMenuItem.Name = "wniosekToolStripMenuItem";
-            this.wniosekToolStripMenuItem.Text = "Wniosek o płatność";
-            //
-            // projektToolStripMenuItem
-            //
-            this.projektToolStripMenuItem.Name = "projektToolStripMenuItem";
-            this.projektToolStripMenuItem.Text = "Projekt...";
-            this.projektToolStripMenuItem.Click += new EventHandler(this.projektToolStripMenuItem_Click);
+            this.DodajMenu("Wniosek o płatność",
+                Polecenie("Nowy", this.wniosekNowy_Click),
+                Polecenie("Otwórz...", this.wniosekOtworz_Click),
+                Polecenie("Zapisz...", this.wniosekZapisz_Click),
+                Polecenie("Sprawdź", this.wniosekSprawdz_Click),
+                new ToolStripSeparator(),
+                Polecenie("Projekt...", this.wniosekProjekt_Click));
+            this.DodajMenu("Wniosek aplikacyjny T",
+                Polecenie("Nowy", this.aplTNowy_Click),
+                Polecenie("Otwórz...", this.aplTOtworz_Click),
+                Polecenie("Zapisz...", this.aplTZapisz_Click),
+                Polecenie("Sprawdź", this.aplTSprawdz_Click));
+            this.DodajMenu("Wniosek o płatność T",
+                Polecenie("Nowy", this.wnopTNowy_Click),
+                Polecenie("Otwórz...", this.wnopTOtworz_Click),
+                Polecenie("Zapisz...", this.wnopTZapisz_Click),
+                Polecenie("Sprawdź", this.wnopTSprawdz_Click));
+            this.DodajMenu("Wniosek IG",
+                Polecenie("Nowy", this.igNowy_Click),
+                Polecenie("Sprawdź", this.igSprawdz_Click));
+            this.DodajMenu("Pomoc",
+                Polecenie("Pomoc", this.pomoc_Click));
             //
             // labelWniosek
             //
             this.labelWniosek.Dock = DockStyle.Top;
             this.labelWniosek.Name = "labelWniosek";
             this.labelWniosek.Padding = new Padding(8);
-            this.labelWniosek.Size = new Size(640, 110);
+            this.labelWniosek.Size = new Size(720, 140);
+            //
+            // listBoxBledy
+            //
+            this.listBoxBledy.Dock = DockStyle.Fill;
+            this.listBoxBledy.HorizontalScrollbar = true;
+            this.listBoxBledy.Name = "listBoxBledy";
+            this.listBoxBledy.DoubleClick += new EventHandler(this.listBoxBledy_DoubleClick);
             //
             // GlowneOkno
             //
-            this.ClientSize = new Size(640, 480);
+            this.ClientSize = new Size(720, 520);
+            this.Controls.Add(this.listBoxBledy);
             this.Controls.Add(this.labelWniosek);
             this.Controls.Add(this.oM_PanelTytul);
             this.Controls.Add(this.menuStrip1);
@@ -132,6 +455,7 @@ namespace GWOPForms
             this.Name = "GlowneOkno";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "GWOP - Generator Wniosków o Płatność";
+            this.FormClosing += new FormClosingEventHandler(this.GlowneOkno_FormClosing);
             this.oM_PanelTytul.ResumeLayout(false);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

@@ -114,7 +114,8 @@ namespace GWOPCtx
 
     public void InicjujWniosekPlT()
     {
-        this.WnopT = new GwopTObj.CWnopT();
+        this.WnopT = GwopTObj.CWnopT.Inicjuj(Slowniki.DajSlownik("zadania_szablon_postep_finansowy"),
+            Slowniki.DajSlownik("zadania_szablon_postep_finansowy_prior9"));
         this.WnopT.MODYFIKOWANO = false;
         this.WnopT.InicjujZalaczniki(Slowniki["GWOPTzalaczniki.xml"]);
     }
@@ -125,6 +126,13 @@ namespace GWOPCtx
     {
         get { return m_objWniosekIG; }
         set { m_objWniosekIG = value; }
+    }
+
+    public void InicjujWniosekIG()
+    {
+        this.WniosekIG = GWPIGObj.CWniosek.Inicjuj(Slowniki.DajSlownik("zadania_szablon_postep_finansowy"),
+            Slowniki.DajSlownik("zadania_szablon_postep_finansowy_prior9"));
+        this.WniosekIG.MODYFIKOWANO = false;
     }
     
 }
