@@ -41,7 +41,7 @@ namespace QuabeNor
                 }
                 return m_objSekcjaB;
             }
-            set { m_objSekcjaB = value; }
+            set { m_objSekcjaB = value; m_objSekcjaB.PARENT = this; }
         }
         private CsekcjaA m_objSekcjaA;
 
@@ -86,11 +86,22 @@ namespace QuabeNor
             m_objTabela21 = new CSekcjaJ_ZrodlaFinansowaniaLista(this);
             m_objTabela22 = new CSekcjaJ_ZrodlaFinansowaniaLista(this);
             m_objTabela23 = new CSekcjaJ_ZrodlaFinansowaniaLista(this);
+            this.UstawWydatkiDoPorownania();
             this.m_objSekcjaH_WskaznikiPlanowanychProduktow = new CSekcjaH_WskaznikiLista();
             this.m_objSekcjaH_WskaznikiPlanowanychRezultatow = new CSekcjaH_WskaznikiLista();
             this.m_objSekcjaH_WskaznikiUtowrzonychMiejscPracy = new CSekcjaH_WskaznikiLista();
             m_objSekcjaA = new CsekcjaA();
             m_objSekcjaA.Inicjuj();
+        }
+
+        /// <summary>
+        /// tabele 2.1, 2.2, 2.3 liczą procenty od sum z tabel 1.1, 1.2, 1.3
+        /// </summary>
+        internal void UstawWydatkiDoPorownania()
+        {
+            m_objTabela21.doPorownaniaWydatek = SekcjaJ_Wydatki_Tabela1_1_SUMA[SekcjaJ_Wydatki_Tabela1_1_SUMA.Count - 1];
+            m_objTabela22.doPorownaniaWydatek = SekcjaJ_Wydatki_Tabela1_2_SUMA[SekcjaJ_Wydatki_Tabela1_2_SUMA.Count - 1];
+            m_objTabela23.doPorownaniaWydatek = SekcjaJ_Wydatki_Tabela1_3_SUMA[SekcjaJ_Wydatki_Tabela1_3_SUMA.Count - 1];
         }
 
         public void UstawZeModyfikowano()
@@ -247,45 +258,45 @@ namespace QuabeNor
         private void SprawdzBeneficjentaKorespondencja(ref System.Collections.Generic.List<CError> lista, Type beneficjentForm)
         {
             string str = "";
-            if (OSekcjaA.OWnioskodawca.NAZWA == "")
+            if (OSekcjaA.OWnioskodawcaKorespondencja.NAZWA == "")
             {
                 str = "Brak nazwy wnioskodawcy";
                 lista.Add(new CError("labelnazwaa2", str, "WNIOSKODAWCA: " + str,beneficjentForm));
             }
 
-            if (OSekcjaA.OWnioskodawca.FORMA == "")
+            if (OSekcjaA.OWnioskodawcaKorespondencja.FORMA == "")
             {
                 str = "Brak formy prawnej wnioskodawcy";
                 lista.Add(new CError("labelformaprawnaa2", str, "WNIOSKODAWCA: " + str,beneficjentForm));
             }
 
-            if (OSekcjaA.OWnioskodawca.TEL == "" || OSekcjaA.OWnioskodawca.FAKS == "")
+            if (OSekcjaA.OWnioskodawcaKorespondencja.TEL == "" || OSekcjaA.OWnioskodawcaKorespondencja.FAKS == "")
             {
                 str = "Brak numeru telefonu lub faksu";
                 lista.Add(new CError("labeltelfaksa2", str, "WNIOSKODAWCA: " + str,beneficjentForm));
             }
-            if (OSekcjaA.OWnioskodawca.EMAIL == "")
+            if (OSekcjaA.OWnioskodawcaKorespondencja.EMAIL == "")
             {
                 str = "Brak adresu email";
                 lista.Add(new CError("labelemaila2", str, "WNIOSKODAWCA: " + str,beneficjentForm));
             }
 
-            if (OSekcjaA.OWnioskodawca.DOKREJ == "")
+            if (OSekcjaA.OWnioskodawcaKorespondencja.DOKREJ == "")
             {
                 str = "Brak numeru dokumentu rejestrowego";
                 lista.Add(new CError("labeldokreja2", str, "WNIOSKODAWCA: " + str,beneficjentForm));
             }
-            if (OSekcjaA.OWnioskodawca.NIP == "")
+            if (OSekcjaA.OWnioskodawcaKorespondencja.NIP == "")
             {
                 str = "Brak numeru NIP";
                 lista.Add(new CError("labelnipregona2", str, "WNIOSKODAWCA: " + str,beneficjentForm));
             }
-            if (OSekcjaA.OWnioskodawca.REGON == "")
+            if (OSekcjaA.OWnioskodawcaKorespondencja.REGON == "")
             {
                 str = "Brak numeru REGON";
                 lista.Add(new CError("labelNipRegon", str, "WNIOSKODAWCA: " + str,beneficjentForm));
             }
-            OSekcjaA.OWnioskodawca.OAdres.Sprawdz(ref lista, "labeladresa2", "WNIOSKODAWCA (KORESPONCENCJA)",beneficjentForm);
+            OSekcjaA.OWnioskodawcaKorespondencja.OAdres.Sprawdz(ref lista, "labeladresa2", "WNIOSKODAWCA (KORESPONCENCJA)",beneficjentForm);
            
         }
 
@@ -779,7 +790,7 @@ namespace QuabeNor
             for (int i = nIndex + 1; i < m_listCSekcjaJ_Wydatek.Count; i++)
             {
                 CSekcjaJ_Wydatek loc_objWydatek = m_listCSekcjaJ_Wydatek[i];
-                if (loc_objWydatek.FLAGA_ZADANIE == true)
+                if (loc_objWydatek.FLAGA_ZADANIE == true || loc_objWydatek.FLAGA_ETAP == true || loc_objWydatek.FLAGA_RAZEM == true)
                 {
                     return i;
                 }
@@ -1019,7 +1030,7 @@ namespace QuabeNor
             {
                
                 decimal nNetto = new decimal(0);
-                foreach (CsekcjaI_Zadanie loc_objOP in m_listCsekcjaI_Zadanie)
+                foreach (CsekcjaI_Zadanie loc_objOP in SekcjaI_Zadania)
                 {
                     if (loc_objOP.FLAGA_ZADANIE)
                         nNetto += Convert.ToDecimal(loc_objOP.KOLUMNA4_NETTO);
@@ -1034,7 +1045,7 @@ namespace QuabeNor
             get
             {
                 decimal nBrutto = new decimal(0);
-                foreach (CsekcjaI_Zadanie loc_objOP in m_listCsekcjaI_Zadanie)
+                foreach (CsekcjaI_Zadanie loc_objOP in SekcjaI_Zadania)
                 {
                     if (loc_objOP.FLAGA_ZADANIE)
                         nBrutto += Convert.ToDecimal(loc_objOP.KOLUMNA6_BRUTTO);
@@ -1049,7 +1060,7 @@ namespace QuabeNor
             {
 
                 decimal nVat = new decimal(0);
-                foreach (CsekcjaI_Zadanie loc_objOP in m_listCsekcjaI_Zadanie)
+                foreach (CsekcjaI_Zadanie loc_objOP in SekcjaI_Zadania)
                 {
                     if (loc_objOP.FLAGA_ZADANIE)
                         nVat += Convert.ToDecimal(loc_objOP.KOLUMNA7_VAT);
@@ -1064,7 +1075,7 @@ namespace QuabeNor
             {
 
                 decimal nVat = new decimal(0);
-                foreach (CsekcjaI_Zadanie loc_objOP in m_listCsekcjaI_Zadanie)
+                foreach (CsekcjaI_Zadanie loc_objOP in SekcjaI_Zadania)
                 {
                     if (loc_objOP.FLAGA_ZADANIE)
                         nVat += Convert.ToDecimal(loc_objOP.KOLUMNA8_KWAL);
@@ -1129,7 +1140,7 @@ namespace QuabeNor
             else
             {
                 CSekcjaJ_Wydatek loc_objWydatekZaznaczony = SekcjaJ_Wydatki_Tabela1_1_A_SzukajPoID(zaznaczony.ID);
-                int nIndex = SekcjaJ_Wydatki_Tabela1_1_A_SzukajGdzieDodac(loc_objWydatekZaznaczony);
+                int nIndex = SekcjaJ_Wydatki_SzukajKoncaEtapu(SekcjaJ_Wydatki_Tabela1_1_A, loc_objWydatekZaznaczony);
                 SekcjaJ_Wydatki_Tabela1_1_A.Insert(nIndex, loc_objNowyWydatek);
             }
             //tabela 1.1.B
@@ -1146,7 +1157,7 @@ namespace QuabeNor
             else
             {
                 CSekcjaJ_Wydatek loc_objWydatekZaznaczony = this.SekcjaJ_Wydatki_Tabela1_1_SzukajPoID(this.m_listCSekcjaJ_WydatekB, zaznaczony.ID);
-                int nIndex = SekcjaJ_Wydatki_Tabela1_1_SzukajGdzieDodac(this.m_listCSekcjaJ_WydatekB, loc_objWydatekZaznaczony);
+                int nIndex = SekcjaJ_Wydatki_SzukajKoncaEtapu(this.m_listCSekcjaJ_WydatekB, loc_objWydatekZaznaczony);
                 SekcjaJ_Wydatki_Tabela1_1_B.Insert(nIndex, loc_objNowyWydatekB);
             }
             
@@ -1164,7 +1175,7 @@ namespace QuabeNor
             else
             {
                 CSekcjaJ_Wydatek loc_objWydatekZaznaczony = this.SekcjaJ_Wydatki_Tabela1_1_SzukajPoID(this.m_listCSekcjaJ_Wydatek_1_2_A, zaznaczony.ID);
-                int nIndex = this.SekcjaJ_Wydatki_Tabela1_1_SzukajGdzieDodac(this.m_listCSekcjaJ_Wydatek_1_2_A, loc_objWydatekZaznaczony);
+                int nIndex = this.SekcjaJ_Wydatki_SzukajKoncaEtapu(this.m_listCSekcjaJ_Wydatek_1_2_A, loc_objWydatekZaznaczony);
                 SekcjaJ_Wydatki_Tabela1_2_A.Insert(nIndex, loc_objNowyWydatek121);
             }
            
@@ -1182,7 +1193,7 @@ namespace QuabeNor
             else
             {
                 CSekcjaJ_Wydatek loc_objWydatekZaznaczony = this.SekcjaJ_Wydatki_Tabela1_1_SzukajPoID(this.m_listCSekcjaJ_Wydatek_1_2_B, zaznaczony.ID);
-                int nIndex = this.SekcjaJ_Wydatki_Tabela1_1_SzukajGdzieDodac(this.m_listCSekcjaJ_Wydatek_1_2_B, loc_objWydatekZaznaczony);
+                int nIndex = this.SekcjaJ_Wydatki_SzukajKoncaEtapu(this.m_listCSekcjaJ_Wydatek_1_2_B, loc_objWydatekZaznaczony);
                 SekcjaJ_Wydatki_Tabela1_2_B.Insert(nIndex, loc_objNowyWydatek121B);
             }
             PrzenumerujWydatki();
@@ -1259,7 +1270,7 @@ namespace QuabeNor
             for (int i = nIndex + 1; i < m_listCSekcjaJ_Wydatek.Count; i++)
             {
                 CSekcjaJ_Wydatek loc_objWydatek = m_listCSekcjaJ_Wydatek[i];
-                if (loc_objWydatek.FLAGA_ZADANIE == true)
+                if (loc_objWydatek.FLAGA_ZADANIE == true || loc_objWydatek.FLAGA_ETAP == true || loc_objWydatek.FLAGA_RAZEM == true)
                 {
                     return i;
                 }
@@ -1275,12 +1286,25 @@ namespace QuabeNor
             for (int i = nIndex + 1; i < gdzie_szukac.Count; i++)
             {
                 CSekcjaJ_Wydatek loc_objWydatek = gdzie_szukac[i];
-                if (loc_objWydatek.FLAGA_ZADANIE == true)
+                if (loc_objWydatek.FLAGA_ZADANIE == true || loc_objWydatek.FLAGA_ETAP == true || loc_objWydatek.FLAGA_RAZEM == true)
                 {
                     return i;
                 }
             }
             return nIndex + 1;
+        }
+
+        /// <summary>
+        /// miejsce nowego etapu: za wierszami zaznaczonego etapu (przed kolejnym etapem lub sumą)
+        /// </summary>
+        private int SekcjaJ_Wydatki_SzukajKoncaEtapu(List<CSekcjaJ_Wydatek> gdzie_szukac, CSekcjaJ_Wydatek etap_zaznaczony)
+        {
+            for (int i = gdzie_szukac.IndexOf(etap_zaznaczony) + 1; i < gdzie_szukac.Count; i++)
+            {
+                if (gdzie_szukac[i].FLAGA_ETAP == true || gdzie_szukac[i].FLAGA_RAZEM == true)
+                    return i;
+            }
+            return gdzie_szukac.Count;
         }
 
         /// <summary>
@@ -1322,7 +1346,7 @@ namespace QuabeNor
                     return i;
                 }
             }
-            return nIndex + 1;
+            return m_listCsekcjaI_Zadanie.Count;
         }
 
         public CsekcjaI_Zadanie SekcjaI_Zadania_SzukajPoID(string p)

@@ -43,6 +43,7 @@ namespace QuabeNor
 
                 if (value)
                 {
+                    m_bGminaMiejska =
                     m_bGminaMiejskoWiejska =
                     m_bMiastaPowyzej20 =
                     m_bMiastaPonizej5 = !value;

@@ -809,7 +809,7 @@ namespace VelvoTra
             CPostepFinansowyPozycja tempCross = this.DajWierszPostepFinansowy_Cross();
             CPostepFinansowyPozycja tempNiepieniężny = this.DajWierszPostepFinansowy_Niepieniezny();
             CPostepFinansowyPozycja tempPomocPubliczna = this.DajWierszPostepFinansowy_PomocPubliczna();
-            if (Ogolem.WYDATKI_KWAL_POCZATEK < (tempVAT.WYDATKI_KWAL_POCZATEK + tempCross.WYDATKI_KWAL_POCZATEK + tempPomocPubliczna.WYDATKI_KWAL_POCZATEK))
+            if (Ogolem.WYDATKI_KWAL_POCZATEK < (tempVAT.WYDATKI_KWAL_POCZATEK + tempCross.WYDATKI_KWAL_POCZATEK + tempNiepieniężny.WYDATKI_KWAL_POCZATEK + tempPomocPubliczna.WYDATKI_KWAL_POCZATEK))
             {
                 CError tmpError = new CError();
                 tmpError.ControlName = "label_postep_finansowy_blad";

@@ -94,7 +94,7 @@ namespace QuabeNor
                 }
                 return m_oOsKlasyfikacjaProjektu;
             }
-            set { m_oOsKlasyfikacjaProjektu = value; }
+            set { m_oOsKlasyfikacjaProjektu = value; m_oOsKlasyfikacjaProjektu.PARENT = this; }
         }
 
         public void NormalizujNapisy()

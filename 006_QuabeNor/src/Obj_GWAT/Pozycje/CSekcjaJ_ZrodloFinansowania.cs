@@ -67,6 +67,14 @@ public class CSekcjaJ_ZrodloFinansowania
 	private void WyliczProcent()
 	{
 		ROK_2007.WyliczProcent();
+		ROK_2008.WyliczProcent();
+		ROK_2009.WyliczProcent();
+		ROK_2010.WyliczProcent();
+		ROK_2011.WyliczProcent();
+		ROK_2012.WyliczProcent();
+		ROK_2013.WyliczProcent();
+		ROK_2014.WyliczProcent();
+		ROK_2015.WyliczProcent();
 
 		WyliczProcentSuma();
 	}//private void WyliczProcent()

@@ -1119,6 +1119,20 @@ namespace GwopTObj
 
         internal void PostepRzeczowoFinansowyWyliczRazemP9()
         {
+            CPozycjaPostepRzeczowoFinansowy podsumowanie = this.PostepRzeczowoFinansowyWierszRazemP9;
+            podsumowanie.Wyzeruj();
+
+            foreach (CPozycjaPostepRzeczowoFinansowy p in this.PostepRzeczowoFinansowy_Prior9)
+            {
+                if (p.FLAGA_ZADANIE || p.FLAGA_ZADANIE_INNE)
+                {
+                    podsumowanie.WYDATKI_HARMONOGRAM_KWALIFIKOWANE += p.WYDATKI_HARMONOGRAM_KWALIFIKOWANE;
+                    podsumowanie.WYDATKI_HARMONOGRAM_OGOLEM += p.WYDATKI_HARMONOGRAM_OGOLEM;
+
+                    podsumowanie.WYDATKI_POCZATEK_OGOLEM += p.WYDATKI_POCZATEK_OGOLEM;
+                    podsumowanie.WYDATKI_POCZATEK_KWALIFIKOWANE += p.WYDATKI_POCZATEK_KWALIFIKOWANE;
+                }
+            }
         }
 
         public CPozycjaPostepRzeczowoFinansowy PostepRzeczowoFinansowyDodajWiersz(CPozycjaPostepRzeczowoFinansowy pozycja)
@@ -2212,6 +2226,7 @@ namespace GwopTObj
             objNew.OProjekt.PARENT = objNew;
 
             objNew.InicjujPostepRzeczowoFinansowy(zadania_szablon_postep_finansowy);
+            objNew.InicjujPostepRzeczowoFinansowy_Prior9(zadania_szablon_postep_finansowy_prior9);
             
             objNew.InicjujPostepFinansowy();
             objNew.OZalaczniki = new CZalacznikiLista();
@@ -2228,7 +2243,7 @@ namespace GwopTObj
             Type typeInstytucjaForm, Type typeHarmonogramForm, Type typeZgodnoscForm)
         {
             List<CError> lista = new List<CError>();
-            cWniosek.SprawdzProjekt(ref lista, ref ostrzezenia, typeProjektForm);
+            cWniosek.SprawdzProjekt(ref lista, typeProjektForm, typeFinanseForm);
             cWniosek.SprawdzBeneficjenta(ref lista, typeBeneficjentForm);
             cWniosek.SprawdzZestawienieDokumentow(ref lista, ref ostrzezenia, typeFinanseForm);
             cWniosek.SprawdzZestawienieDokumentow_Powtarzanie(ref lista, ref ostrzezenia, typeFinanseForm);

@@ -26,6 +26,7 @@ namespace QuabeNor
 
             CWniosekAplT retObj = (CWniosekAplT)o;
             retObj.NormalizujNapisy();
+            retObj.UstawWydatkiDoPorownania();
             retObj.MODYFIKOWANO = false;
 
             string sumakontrolna = OMUtils.CRC.WyliczSumeKontrolna_v2(typeof(CWniosekAplT), retObj);

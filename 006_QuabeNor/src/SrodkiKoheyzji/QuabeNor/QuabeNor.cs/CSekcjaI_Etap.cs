@@ -512,6 +512,7 @@ namespace QuabeNor
       }  
       set {  
         m_objProjekt=value;  
+        m_objProjekt.PARENT=this;  
       }  
     }  
   }  

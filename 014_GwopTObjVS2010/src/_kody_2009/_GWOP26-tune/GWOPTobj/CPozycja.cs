@@ -128,6 +128,10 @@ namespace GwopTObj
         /// </summary>
         internal bool KolejnyPo(CPozycjaHarmonogram poprzednia)
         {
+            if (this.ROK == "" || this.KWARTAL == "" || poprzednia.ROK == "" || poprzednia.KWARTAL == "")
+            {
+                return false;
+            }
             if ((Convert.ToInt16(this.ROK) == Convert.ToInt16(poprzednia.ROK)) && (this.KwartalPoNapisie()!=(poprzednia.KwartalPoNapisie()+1)))
             {
                 return false;
