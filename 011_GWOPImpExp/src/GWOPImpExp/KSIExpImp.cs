@@ -179,49 +179,49 @@ namespace GWOPImpExp
             zfXX = new KSI_153_v2.TZrodlaFinansowaniaWiersz();
             zfXX.Kod = "SWS";
             zfXX.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszWSP().KWOTA_WYDATKOW_KWAL);
-            zfXX.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszWSP().KWOTA_WYDATKOW_KWAL);
+            zfXX.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszWSP().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.ZrodloFinansowania.SetValue(zfXX, 0);
             // PRW
             zfXX = new KSI_153_v2.TZrodlaFinansowaniaWiersz();
             zfXX.Kod = "PRW";
             zfXX.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszPRYW().KWOTA_WYDATKOW_KWAL);
-            zfXX.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszPRYW().KWOTA_WYDATKOW_KWAL);
+            zfXX.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszPRYW().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.ZrodloFinansowania.SetValue(zfXX, 1);
             // KSP
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl = new KSI_153_v2.TKrajoweSrodkiPubl();
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszKSP().KWOTA_WYDATKOW_KWAL);
-            wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszKSP().KWOTA_WYDATKOW_KWAL);
+            wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszKSP().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.ZrodloFinansowania = new KSI_153_v2.TZrodlaFinansowaniaWiersz[3]; // obligatoryjnie nie moze byc 2, trzeba zawsze 3 czyli oprocz BP i BJS jest IKS
             // BP              
             KSI_153_v2.TZrodlaFinansowaniaWiersz zfKSP;
             zfKSP = new KSI_153_v2.TZrodlaFinansowaniaWiersz();
             zfKSP.Kod = "BDP";
             zfKSP.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBP().KWOTA_WYDATKOW_KWAL);
-            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBP().KWOTA_WYDATKOW_KWAL);
+            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBP().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.ZrodloFinansowania.SetValue(zfKSP, 0); 
             // BJST
             zfKSP = new KSI_153_v2.TZrodlaFinansowaniaWiersz();
             zfKSP.Kod = "BJS";
             zfKSP.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBJST().KWOTA_WYDATKOW_KWAL);
-            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBJST().KWOTA_WYDATKOW_KWAL);
+            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBJST().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.ZrodloFinansowania.SetValue(zfKSP, 1); 
             // IKS - obligatoryjnie byc musi
             zfKSP = new KSI_153_v2.TZrodlaFinansowaniaWiersz();
             zfKSP.Kod = "IKS";
             zfKSP.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszIKS().KWOTA_WYDATKOW_KWAL);
-            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszIKS().KWOTA_WYDATKOW_KWAL);
+            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszIKS().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.ZrodloFinansowania.SetValue(zfKSP, 2); 
             // Ogolem
             wnp.ZrodlaFinansowania.Ogolem = new KSI_153_v2.TZrodlaFinansowaniaOgolem();
             wnp.ZrodlaFinansowania.Ogolem.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszOGOLEM().KWOTA_WYDATKOW_KWAL);
-            wnp.ZrodlaFinansowania.Ogolem.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszOGOLEM().KWOTA_WYDATKOW_KWAL);
+            wnp.ZrodlaFinansowania.Ogolem.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszOGOLEM().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.WTym = new KSI_153_v2.TZrodlaFinansowaniaWiersz[1];
             // EBI
             KSI_153_v2.TZrodlaFinansowaniaWiersz zfEBI;
             zfEBI = new KSI_153_v2.TZrodlaFinansowaniaWiersz();
             zfEBI.Kod = "EBI";
             zfEBI.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszEBI().KWOTA_WYDATKOW_KWAL);
-            zfEBI.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszEBI().KWOTA_WYDATKOW_KWAL);
+            zfEBI.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszEBI().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.WTym.SetValue(zfEBI, 0);
 
             // "wskazniki"
@@ -410,9 +410,16 @@ namespace GWOPImpExp
                     {
                         KSI_153_v2.TZestawienieDokumentowWiersz doc_Wiersz = new KSI_153_v2.TZestawienieDokumentowWiersz();
                         doc_Wiersz.DataWystawienia = Convert.ToDateTime(d.DOKUMENT_DATA_WYSTAWIENIA);
-                        doc_Wiersz.DataZaplaty = new DateTime[1];
-                        DateTime dd = Convert.ToDateTime(d.DOKUMENT_DATA_WYSTAWIENIA);
-                        doc_Wiersz.DataZaplaty.SetValue(dd, 0);
+                        for (int p = 0; p < d.DataZaplaty.Count; p++)
+                        {
+                            if (d.DataZaplaty[p].DATA != null)
+                                doc_Wiersz.DataZaplaty = KSIExpImp.AddToObjectTable(doc_Wiersz.DataZaplaty, (DateTime)d.DataZaplaty[p].DATA);
+                            else
+                            {
+                                doc_Wiersz.DataZaplatyOd = KSIExpImp.AddToObjectTable(doc_Wiersz.DataZaplatyOd, d.DataZaplaty[p].DATA_OD.Value);
+                                doc_Wiersz.DataZaplatyDo = KSIExpImp.AddToObjectTable(doc_Wiersz.DataZaplatyDo, d.DataZaplaty[p].DATA_DO.Value);
+                            }
+                        }
                         doc_Wiersz.KwotaBrutto = Convert.ToDecimal(d.KWOTA_BRUTTO);
                         doc_Wiersz.KwotaNetto = Convert.ToDecimal(d.KWOTA_NETTO);
                         doc_Wiersz.NazwaTowaruUslugi = d.NAZWA_TOWARU;
@@ -594,9 +601,11 @@ namespace GWOPImpExp
                     {
                         KSI_153_v1.TZestawienieDokumentowWiersz doc_Wiersz = new KSI_153_v1.TZestawienieDokumentowWiersz();
                         doc_Wiersz.DataWystawienia = Convert.ToDateTime(d.DOKUMENT_DATA_WYSTAWIENIA);
-                        doc_Wiersz.DataZaplaty = new DateTime[1];
-                        DateTime dd = Convert.ToDateTime(d.DOKUMENT_DATA_WYSTAWIENIA);
-                        doc_Wiersz.DataZaplaty.SetValue(dd, 0);
+                        for (int p = 0; p < d.DataZaplaty.Count; p++)
+                        {
+                            if (d.DataZaplaty[p].DATA != null)
+                                doc_Wiersz.DataZaplaty = KSIExpImp.AddToObjectTable(doc_Wiersz.DataZaplaty, (DateTime)d.DataZaplaty[p].DATA);
+                        }
                         doc_Wiersz.KwotaBrutto = Convert.ToDecimal(d.KWOTA_BRUTTO);
                         doc_Wiersz.KwotaNetto = Convert.ToDecimal(d.KWOTA_NETTO);
                         doc_Wiersz.NazwaTowaruUslugi = d.NAZWA_TOWARU;
@@ -619,43 +628,43 @@ namespace GWOPImpExp
             zfX = new KSI_153_v1.TZrodlaFinansowaniaWiersz();
             zfX.Kod = "PRW";
             zfX.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszPRYW().KWOTA_WYDATKOW_KWAL);
-            zfX.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszPRYW().KWOTA_WYDATKOW_KWAL);
+            zfX.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszPRYW().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.Prywatne.SetValue(zfX, 0);
             // KSP
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl = new KSI_153_v1.TKrajoweSrodkiPubl();
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszKSP().KWOTA_WYDATKOW_KWAL);
-            wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszKSP().KWOTA_WYDATKOW_KWAL);
+            wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszKSP().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.ZrodloFinansowania = new KSI_153_v1.TZrodlaFinansowaniaWiersz[3];
             // BP              
             KSI_153_v1.TZrodlaFinansowaniaWiersz zfKSP;
             zfKSP = new KSI_153_v1.TZrodlaFinansowaniaWiersz();
             zfKSP.Kod = "BDP";
             zfKSP.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBP().KWOTA_WYDATKOW_KWAL);
-            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBP().KWOTA_WYDATKOW_KWAL);
+            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBP().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.ZrodloFinansowania.SetValue(zfKSP, 0); 
             // BJST
             zfKSP = new KSI_153_v1.TZrodlaFinansowaniaWiersz();
             zfKSP.Kod = "BJS";
             zfKSP.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBJST().KWOTA_WYDATKOW_KWAL);
-            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBJST().KWOTA_WYDATKOW_KWAL);
+            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszBJST().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.ZrodloFinansowania.SetValue(zfKSP, 1); 
             // IKS - obligatoryjnie byc musi
             zfKSP = new KSI_153_v1.TZrodlaFinansowaniaWiersz();
             zfKSP.Kod = "IKS";
             zfKSP.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszIKS().KWOTA_WYDATKOW_KWAL);
-            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszIKS().KWOTA_WYDATKOW_KWAL);
+            zfKSP.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszIKS().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.KrajoweSrodkiPubl.ZrodloFinansowania.SetValue(zfKSP, 2); 
             // Ogolem
             wnp.ZrodlaFinansowania.Ogolem = new KSI_153_v1.TZrodlaFinansowaniaOgolem();
             wnp.ZrodlaFinansowania.Ogolem.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszOGOLEM().KWOTA_WYDATKOW_KWAL);
-            wnp.ZrodlaFinansowania.Ogolem.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszOGOLEM().KWOTA_WYDATKOW_KWAL);
+            wnp.ZrodlaFinansowania.Ogolem.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszOGOLEM().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.WTym = new KSI_153_v1.TZrodlaFinansowaniaWiersz[1];
             // EBI
             KSI_153_v1.TZrodlaFinansowaniaWiersz zfEBI;
             zfEBI = new KSI_153_v1.TZrodlaFinansowaniaWiersz();
             zfEBI.Kod = "EBI";
             zfEBI.WydatkiKwalifik = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszEBI().KWOTA_WYDATKOW_KWAL);
-            zfEBI.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszEBI().KWOTA_WYDATKOW_KWAL);
+            zfEBI.WydatkiOgolem = Convert.ToDecimal(cWniosek.ZrodlaFinansowaniaDajWierszEBI().KWOTA_WYDATKOW_OGOLEM);
             wnp.ZrodlaFinansowania.WTym.SetValue(zfEBI, 0);
 
             // wskazniki

@@ -2180,6 +2180,8 @@ namespace VelvoTra
                 {
                     this.m_listHarmonogramDlaKSI.Add((CHarmonogramDoKSI)tempListHarmonogram[Tkey]);
                 }
+                // kolejność kwartałów: od najpóźniejszego, eksport KSI zapisuje pozycje od końca
+                this.m_listHarmonogramDlaKSI.Sort(delegate(CHarmonogramDoKSI a, CHarmonogramDoKSI b) { return (b.ROK * 10 + b.KWARTAL).CompareTo(a.ROK * 10 + a.KWARTAL); });
 
                 return m_listHarmonogramDlaKSI;
             }

@@ -3,6 +3,7 @@ namespace GWOPForms
     using BravaTor;
     using GWOPBaseForm;
     using GWOPCtx;
+    using GWOPImpExp;
     using GWPBaseObj;
     using OMHelp;
     using PriveTec;
@@ -18,6 +19,8 @@ namespace GWOPForms
     public class GlowneOkno : Form
     {
         private const string FILTR_XML = "Pliki XML (*.xml)|*.xml|Wszystkie pliki (*.*)|*.*";
+        private const string SLOWNIK_PRODUKTOW = "wskazniki_produktu";
+        private const string SLOWNIK_REZULTATOW = "wskazniki_rezultatu";
 
         private CAppContext m_objAppCtx;
         private List<CError> m_listBledy = new List<CError>();
@@ -67,11 +70,20 @@ namespace GWOPForms
         private void PokazWniosek()
         {
             VelvoTra.CWniosek w = this.m_objAppCtx.Wniosek;
+            string zadania = "";
+            foreach (VelvoTra.CPostepFinansowyPozycja pozycja in w.PostepFinansowy)
+            {
+                if (pozycja.FLAGA_ZADANIE)
+                    zadania += String.Format("{0}{1} {2}: {3:N2}", zadania == "" ? "" : "; ", pozycja.OPIS, pozycja.TRESC, pozycja.WYDATKI_WNIOSKOWANE);
+            }
             this.labelWniosek.Text = String.Format(
                 "Wniosek o płatność: {0}\r\n    Priorytet: {1}\r\n    Działanie: {2}\r\n    Poddziałanie: {3}\r\n    Numer umowy: {4}\r\n" +
+                "    Zadania: {8}\r\n    Wydatki wnioskowane ogółem: {9:N2}\r\n" +
                 "Wniosek aplikacyjny T: {5}\r\nWniosek o płatność T: {6}\r\nWniosek IG: {7}",
                 Opis(w, w.PROJEKT_NAZWA), w.PROJEKT_PRIORYTET, w.PROJEKT_DZIALANIE, w.PROJEKT_PODDZIALANIE, w.PROJEKT_NUMER_UMOWY,
-                Opis(this.m_objAppCtx.WniosekAplT, "otwarty"), Opis(this.m_objAppCtx.WnopT, "otwarty"), Opis(this.m_objAppCtx.WniosekIG, "otwarty"));
+                Opis(this.m_objAppCtx.WniosekAplT, "otwarty"), Opis(this.m_objAppCtx.WnopT, "otwarty"),
+                Opis(this.m_objAppCtx.WniosekIG, this.m_objAppCtx.WniosekIG == null ? "" : this.m_objAppCtx.WniosekIG.OBeneficjent.BENEFICJENT_NAZWA),
+                zadania, w.DajWierszPostepFinansowy_KosztyOgolem().WYDATKI_WNIOSKOWANE);
         }
 
         /// <summary>
@@ -226,6 +238,20 @@ namespace GWOPForms
             });
         }
 
+        private void wniosekEksportKSI_Click(object sender, EventArgs e)
+        {
+            string plik = this.DajPlikDoZapisu("");
+            if (plik != null)
+                this.Wykonaj(delegate { KSIExpImp.EksportDoKSI(plik, this.m_objAppCtx.Wniosek); });
+        }
+
+        private void wniosekImportGWA_Click(object sender, EventArgs e)
+        {
+            string plik;
+            if (this.ZapytajOZapisWniosku() && (plik = this.DajPlikDoOtwarcia()) != null)
+                this.Wykonaj(delegate { this.m_objAppCtx.Wniosek = GWAImport.ImportWnioskuAplikacyjnego(plik); });
+        }
+
         private void wniosekProjekt_Click(object sender, EventArgs e)
         {
             this.OtworzOkno(new Projekt(this.m_objAppCtx));
@@ -332,6 +358,33 @@ namespace GWOPForms
             this.Wykonaj(this.m_objAppCtx.InicjujWniosekIG);
         }
 
+        private void igEksportKSI(bool wersja2)
+        {
+            string plik;
+            if (this.m_objAppCtx.WniosekIG != null && (plik = this.DajPlikDoZapisu("")) != null)
+                this.Wykonaj(delegate
+                {
+                    OMDictionaries.CSlownik produkty = this.m_objAppCtx.Slowniki.DajSlownik(SLOWNIK_PRODUKTOW);
+                    OMDictionaries.CSlownik rezultaty = this.m_objAppCtx.Slowniki.DajSlownik(SLOWNIK_REZULTATOW);
+                    if (wersja2)
+                        KSIExpImp.EksportDoKSI_IG_v2(plik, this.m_objAppCtx.WniosekIG, produkty, rezultaty);
+                    else
+                        KSIExpImp.EksportDoKSI_IG_v1(plik, this.m_objAppCtx.WniosekIG, produkty, rezultaty);
+                });
+        }
+
+        private void igImportGWA_Click(object sender, EventArgs e)
+        {
+            string plik = this.DajPlikDoOtwarcia();
+            if (plik != null)
+                this.Wykonaj(delegate
+                {
+                    if (this.m_objAppCtx.WniosekIG == null)
+                        this.m_objAppCtx.InicjujWniosekIG();
+                    GWAImport.ImportWnioskuAplikacyjnegoIG(plik, this.m_objAppCtx.WniosekIG);
+                });
+        }
+
         private void igSprawdz_Click(object sender, EventArgs e)
         {
             if (this.m_objAppCtx.WniosekIG != null)
@@ -413,6 +466,9 @@ namespace GWOPForms
                 Polecenie("Zapisz...", this.wniosekZapisz_Click),
                 Polecenie("Sprawdź", this.wniosekSprawdz_Click),
                 new ToolStripSeparator(),
+                Polecenie("Import z GWA...", this.wniosekImportGWA_Click),
+                Polecenie("Eksport do KSI...", this.wniosekEksportKSI_Click),
+                new ToolStripSeparator(),
                 Polecenie("Projekt...", this.wniosekProjekt_Click));
             this.DodajMenu("Wniosek aplikacyjny T",
                 Polecenie("Nowy", this.aplTNowy_Click),
@@ -426,7 +482,11 @@ namespace GWOPForms
                 Polecenie("Sprawdź", this.wnopTSprawdz_Click));
             this.DodajMenu("Wniosek IG",
                 Polecenie("Nowy", this.igNowy_Click),
-                Polecenie("Sprawdź", this.igSprawdz_Click));
+                Polecenie("Sprawdź", this.igSprawdz_Click),
+                new ToolStripSeparator(),
+                Polecenie("Import z GWA...", this.igImportGWA_Click),
+                Polecenie("Eksport do KSI v2...", delegate { this.igEksportKSI(true); }),
+                Polecenie("Eksport do KSI v1...", delegate { this.igEksportKSI(false); }));
             this.DodajMenu("Pomoc",
                 Polecenie("Pomoc", this.pomoc_Click));
             //
@@ -435,7 +495,7 @@ namespace GWOPForms
             this.labelWniosek.Dock = DockStyle.Top;
             this.labelWniosek.Name = "labelWniosek";
             this.labelWniosek.Padding = new Padding(8);
-            this.labelWniosek.Size = new Size(720, 140);
+            this.labelWniosek.Size = new Size(720, 170);
             //
             // listBoxBledy
             //
