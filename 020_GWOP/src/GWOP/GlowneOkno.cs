@@ -21,6 +21,8 @@ namespace GWOPForms
         private const string FILTR_XML = "Pliki XML (*.xml)|*.xml|Wszystkie pliki (*.*)|*.*";
         private const string SLOWNIK_PRODUKTOW = "wskazniki_produktu";
         private const string SLOWNIK_REZULTATOW = "wskazniki_rezultatu";
+        private const string SLOWNIK_ZRODEL_FINANSOWANIA = "zrodla_finansowania";
+        private const string FILTR_EXCEL = "Skoroszyt Excela (*.xlsx;*.xls)|*.xlsx;*.xls|Wszystkie pliki (*.*)|*.*";
 
         private CAppContext m_objAppCtx;
         private List<CError> m_listBledy = new List<CError>();
@@ -116,18 +118,28 @@ namespace GWOPForms
 
         private string DajPlikDoOtwarcia()
         {
+            return this.DajPlikDoOtwarcia(FILTR_XML);
+        }
+
+        private string DajPlikDoOtwarcia(string filtr)
+        {
             using (OpenFileDialog dlg = new OpenFileDialog())
             {
-                dlg.Filter = FILTR_XML;
+                dlg.Filter = filtr;
                 return dlg.ShowDialog(this) == DialogResult.OK ? dlg.FileName : null;
             }
         }
 
         private string DajPlikDoZapisu(string plik)
         {
+            return this.DajPlikDoZapisu(plik, FILTR_XML);
+        }
+
+        private string DajPlikDoZapisu(string plik, string filtr)
+        {
             using (SaveFileDialog dlg = new SaveFileDialog())
             {
-                dlg.Filter = FILTR_XML;
+                dlg.Filter = filtr;
                 dlg.FileName = plik;
                 return dlg.ShowDialog(this) == DialogResult.OK ? dlg.FileName : null;
             }
@@ -250,6 +262,24 @@ namespace GWOPForms
             string plik;
             if (this.ZapytajOZapisWniosku() && (plik = this.DajPlikDoOtwarcia()) != null)
                 this.Wykonaj(delegate { this.m_objAppCtx.Wniosek = GWAImport.ImportWnioskuAplikacyjnego(plik); });
+        }
+
+        private void wniosekEksportExcel_Click(object sender, EventArgs e)
+        {
+            string plik = this.DajPlikDoZapisu("", FILTR_EXCEL);
+            if (plik != null)
+                this.Wykonaj(delegate { GWOP2Excel.Helper.EksportZestawieniaDokumentow(plik, this.m_objAppCtx.Wniosek); });
+        }
+
+        private void wniosekImportExcel_Click(object sender, EventArgs e)
+        {
+            string plik = this.DajPlikDoOtwarcia(FILTR_EXCEL);
+            if (plik != null)
+                this.Wykonaj(delegate
+                {
+                    GWOP2Excel.Helper.ImportZestawieniaDokumentow(plik, this.m_objAppCtx.Wniosek,
+                        this.m_objAppCtx.Slowniki.DajSlownik(SLOWNIK_ZRODEL_FINANSOWANIA));
+                });
         }
 
         private void wniosekProjekt_Click(object sender, EventArgs e)
@@ -385,6 +415,20 @@ namespace GWOPForms
                 });
         }
 
+        private void igEksportExcel_Click(object sender, EventArgs e)
+        {
+            string plik;
+            if (this.m_objAppCtx.WniosekIG != null && (plik = this.DajPlikDoZapisu("", FILTR_EXCEL)) != null)
+                this.Wykonaj(delegate { GWOP2Excel.Helper.EksportZestawieniaDokumentowIG(plik, this.m_objAppCtx.WniosekIG); });
+        }
+
+        private void igImportExcel_Click(object sender, EventArgs e)
+        {
+            string plik;
+            if (this.m_objAppCtx.WniosekIG != null && (plik = this.DajPlikDoOtwarcia(FILTR_EXCEL)) != null)
+                this.Wykonaj(delegate { GWOP2Excel.Helper.ImportZestawieniaDokumentowIG(plik, this.m_objAppCtx.WniosekIG); });
+        }
+
         private void igSprawdz_Click(object sender, EventArgs e)
         {
             if (this.m_objAppCtx.WniosekIG != null)
@@ -468,6 +512,8 @@ namespace GWOPForms
                 new ToolStripSeparator(),
                 Polecenie("Import z GWA...", this.wniosekImportGWA_Click),
                 Polecenie("Eksport do KSI...", this.wniosekEksportKSI_Click),
+                Polecenie("Eksport do Excela...", this.wniosekEksportExcel_Click),
+                Polecenie("Import z Excela...", this.wniosekImportExcel_Click),
                 new ToolStripSeparator(),
                 Polecenie("Projekt...", this.wniosekProjekt_Click));
             this.DodajMenu("Wniosek aplikacyjny T",
@@ -486,7 +532,9 @@ namespace GWOPForms
                 new ToolStripSeparator(),
                 Polecenie("Import z GWA...", this.igImportGWA_Click),
                 Polecenie("Eksport do KSI v2...", delegate { this.igEksportKSI(true); }),
-                Polecenie("Eksport do KSI v1...", delegate { this.igEksportKSI(false); }));
+                Polecenie("Eksport do KSI v1...", delegate { this.igEksportKSI(false); }),
+                Polecenie("Eksport do Excela...", this.igEksportExcel_Click),
+                Polecenie("Import z Excela...", this.igImportExcel_Click));
             this.DodajMenu("Pomoc",
                 Polecenie("Pomoc", this.pomoc_Click));
             //
