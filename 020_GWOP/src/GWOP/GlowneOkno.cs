@@ -282,6 +282,17 @@ namespace GWOPForms
                 });
         }
 
+        private void wniosekDrukuj_Click(object sender, EventArgs e)
+        {
+            string plik = this.DajPlikDoZapisu("");
+            if (plik != null)
+                this.Wykonaj(delegate
+                {
+                    GWOPRap.crpWniosekOPlatnosc raport = GWOPRap.CRapFactory.PrzygotujWydruk(this.m_objAppCtx.Wniosek);
+                    raport.ExportToDisk(CrystalDecisions.Shared.ExportFormatType.Xml, plik);
+                });
+        }
+
         private void wniosekProjekt_Click(object sender, EventArgs e)
         {
             this.OtworzOkno(new Projekt(this.m_objAppCtx));
@@ -514,6 +525,7 @@ namespace GWOPForms
                 Polecenie("Eksport do KSI...", this.wniosekEksportKSI_Click),
                 Polecenie("Eksport do Excela...", this.wniosekEksportExcel_Click),
                 Polecenie("Import z Excela...", this.wniosekImportExcel_Click),
+                Polecenie("Drukuj...", this.wniosekDrukuj_Click),
                 new ToolStripSeparator(),
                 Polecenie("Projekt...", this.wniosekProjekt_Click));
             this.DodajMenu("Wniosek aplikacyjny T",
