@@ -412,7 +412,7 @@ namespace Galnevio.WinFormsHelper.Classes
                     al.Add(new ALObject(value, Convert.ToString(row[sByField])));
                 }
                 cbx.DataSource = al;
-                cbx.DisplayMember = sByField;
+                cbx.DisplayMember = "NAME";
                 cbx.ValueMember = "ID";
             }//tu nie ma rekordów można zakładać że kolumna pusta - kolumna jest pomijana
         }
