@@ -50,7 +50,7 @@ namespace GWOPBaseForm
         /// <summary>
         /// Oznacza kontrolkę błędu, pokazuje jej zakładkę i ustawia na niej fokus
         /// </summary>
-        public void ZaznaczBlad(CError err)
+        private void ZaznaczBlad(CError err)
         {
             Control[] kontrolki = this.Controls.Find(err.ControlName, true);
             if (kontrolki.Length == 0)

@@ -15,16 +15,12 @@ namespace OMSQLHelper.Classes
         private DbProviderFactory m_objFactory;
         private string m_strConnectionString;
 
-        public SQLHelper() : this(NAZWA_POLACZENIA)
+        public SQLHelper()
         {
-        }
-
-        public SQLHelper(string nazwaPolaczenia)
-        {
-            ConnectionStringSettings ustawienia = ConfigurationManager.ConnectionStrings[nazwaPolaczenia];
+            ConnectionStringSettings ustawienia = ConfigurationManager.ConnectionStrings[NAZWA_POLACZENIA];
             if (ustawienia == null)
             {
-                throw new Exception(String.Format("Brak połączenia '{0}' w konfiguracji programu", nazwaPolaczenia));
+                throw new Exception(String.Format("Brak połączenia '{0}' w konfiguracji programu", NAZWA_POLACZENIA));
             }
             m_objFactory = DbProviderFactories.GetFactory(ustawienia.ProviderName);
             m_strConnectionString = ustawienia.ConnectionString;
