@@ -56,6 +56,21 @@ namespace GWOP.Tests
         }
 
         [Fact]
+        public void WniosekAplikacyjny_NowyWniosek_ZrodlaFinansowaniaSumyKwpIRazem()
+        {
+            CAppContext ctx = Wspolne.DajKontekst();
+            ctx.InicjujWniosekAplT();
+            List<QuabeNor.Pozycje.CSekcjaJ_ZrodloFinansowania> zrodla = ctx.WniosekAplT.OSekcjaJ_Tabela21.SekcjaJ_ZrodlaFinansowania;
+            zrodla[2].ROK_2010_KWOTA = 600;
+            Assert.Equal(600, zrodla[1].KWOTA);
+            zrodla[3].ROK_2010_KWOTA = 400;
+            zrodla[0].ROK_2011_KWOTA = 3000;
+            Assert.Equal(1000, zrodla[1].KWOTA);
+            Assert.Equal(1000, zrodla[1].ROK_2010_KWOTA);
+            Assert.Equal(4000, zrodla[6].KWOTA);
+        }
+
+        [Fact]
         public void WniosekOPlatnoscT_WierszePostepu_IPriorytet9_Sumowane()
         {
             CAppContext ctx = Wspolne.DajKontekst();

@@ -159,6 +159,14 @@ public class CSekcjaJ_ZrodloFinansowania
 		this.m_dKwota = 0;
 	}//private void WyzerujSumeLatami()
 
+	/// <summary>
+	/// Gettery ROK_xxxx tworzą lata 2007-2015 wiersza nowego wniosku w PodzialNaLata (przy odczycie z XML dodają je settery).
+	/// </summary>
+	internal void InicjujLata()
+	{
+		CSekcjaJ_ZrodloFinansowaniaRok[] lata = { ROK_2007, ROK_2008, ROK_2009, ROK_2010, ROK_2011, ROK_2012, ROK_2013, ROK_2014, ROK_2015 };
+	}//internal void InicjujLata()
+
 	private CSekcjaJ_ZrodloFinansowania DajWierszKwp(List<CSekcjaJ_ZrodloFinansowania> NalezyDo)
 	{
 		foreach(CSekcjaJ_ZrodloFinansowania zr in NalezyDo)

@@ -99,6 +99,9 @@ namespace QuabeNor
             SekcjaJ_ZrodlaFinansowania.Add(RAZEM_item);
             #endregion
 
+            foreach (CSekcjaJ_ZrodloFinansowania zrodlo in SekcjaJ_ZrodlaFinansowania)
+                zrodlo.InicjujLata();
+
         }
 
         #region GENCSekcjaJ_ZrodlaFinansowaniaLista
