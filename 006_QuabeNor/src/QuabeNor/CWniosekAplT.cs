@@ -249,8 +249,8 @@ namespace QuabeNor
                 {
                     str = "Brak istanowiska: wiersz " + nWier.ToString();
                     lista.Add(new CError("labelErr", str, "OSOBA (PODPISANIE UMOWY):"+ str,beneficjentForm));
-                    data.OAdres.Sprawdz(ref lista, "labelErr", "OSOBA (PODPISANIE UMOWY):",beneficjentForm);
                 }
+                data.OAdres.Sprawdz(ref lista, "labelErr", "OSOBA (PODPISANIE UMOWY):",beneficjentForm);
                 nWier++;
             }
         }
@@ -1308,6 +1308,23 @@ namespace QuabeNor
         }
 
         /// <summary>
+        /// miejsce nowego zadania: za wierszami zaznaczonego wiersza (przed kolejnym zadaniem, etapem lub sumą)
+        /// </summary>
+        private int SekcjaJ_Wydatki_SzukajKoncaZadania(List<CSekcjaJ_Wydatek> gdzie_szukac, CSekcjaJ_Wydatek wydatek_zaznaczony)
+        {
+            int nIndex = gdzie_szukac.IndexOf(wydatek_zaznaczony);
+            for (int i = nIndex + 1; i < gdzie_szukac.Count; i++)
+            {
+                CSekcjaJ_Wydatek loc_objWydatek = gdzie_szukac[i];
+                if (loc_objWydatek.FLAGA_ZADANIE == true || loc_objWydatek.FLAGA_ETAP == true || loc_objWydatek.FLAGA_RAZEM == true)
+                {
+                    return i;
+                }
+            }
+            return nIndex + 1;
+        }
+
+        /// <summary>
         /// szuka wiersza o podanym ID w tabeli 1.1.A
         /// </summary>
         public CSekcjaJ_Wydatek SekcjaJ_Wydatki_Tabela1_1_A_SzukajPoID(string p)
@@ -1398,14 +1415,14 @@ namespace QuabeNor
 
             //3 wydatki - tabela 1.1.B - zadania
             CSekcjaJ_Wydatek loc_objZaznaczonyB = SekcjaJ_Wydatki_Tabela1_1_SzukajPoID(m_listCSekcjaJ_WydatekB, zaznaczone.ID);
-            int nIndexB = SekcjaJ_Wydatki_Tabela1_1_SzukajGdzieDodac(m_listCSekcjaJ_WydatekB, loc_objZaznaczonyB);
+            int nIndexB = SekcjaJ_Wydatki_SzukajKoncaZadania(m_listCSekcjaJ_WydatekB, loc_objZaznaczonyB);
             CSekcjaJ_Wydatek loc_objNowyB = SekcjaJ_Wydatki_Tabela1_1_B_UtworzNowyDlaZadania(nowe);
             SekcjaJ_Wydatki_Tabela1_1_B.Insert(nIndexB, loc_objNowyB);
             PrzenumerujWydatki(SekcjaJ_Wydatki_Tabela1_1_B);
 
             //3 wydatki - tabela 1.2.a - zadania
             CSekcjaJ_Wydatek loc_objZaznaczony1_2A = SekcjaJ_Wydatki_Tabela1_1_SzukajPoID(m_listCSekcjaJ_Wydatek_1_2_A, zaznaczone.ID);
-            int nIndexA = SekcjaJ_Wydatki_Tabela1_1_SzukajGdzieDodac(m_listCSekcjaJ_Wydatek_1_2_A, loc_objZaznaczony1_2A);
+            int nIndexA = SekcjaJ_Wydatki_SzukajKoncaZadania(m_listCSekcjaJ_Wydatek_1_2_A, loc_objZaznaczony1_2A);
             CSekcjaJ_Wydatek loc_objNowy1_2A = SekcjaJ_Wydatki_Tabela1_X_UtworzNowyDlaZadania(m_listCSekcjaJ_Wydatek_1_2_A, nowe);
             m_listCSekcjaJ_Wydatek_1_2_A.Insert(nIndexA, loc_objNowy1_2A);
             PrzenumerujWydatki(m_listCSekcjaJ_Wydatek_1_2_A);
@@ -1413,7 +1430,7 @@ namespace QuabeNor
 
             //3 wydatki - tabela 1.2.b - zadania
             CSekcjaJ_Wydatek loc_objZaznaczony1_2B = SekcjaJ_Wydatki_Tabela1_1_SzukajPoID(m_listCSekcjaJ_Wydatek_1_2_B, zaznaczone.ID);
-            int loc_nIndexB = SekcjaJ_Wydatki_Tabela1_1_SzukajGdzieDodac(m_listCSekcjaJ_Wydatek_1_2_B, loc_objZaznaczony1_2B);
+            int loc_nIndexB = SekcjaJ_Wydatki_SzukajKoncaZadania(m_listCSekcjaJ_Wydatek_1_2_B, loc_objZaznaczony1_2B);
             CSekcjaJ_Wydatek loc_objNowy1_2B = SekcjaJ_Wydatki_Tabela1_X_UtworzNowyDlaZadania(m_listCSekcjaJ_Wydatek_1_2_B, nowe);
             m_listCSekcjaJ_Wydatek_1_2_B.Insert(loc_nIndexB, loc_objNowy1_2B);
             PrzenumerujWydatki(m_listCSekcjaJ_Wydatek_1_2_B);
