@@ -78,7 +78,7 @@ namespace QuabeNor.Pozycje
         }  
       }  
       set {  
-        m_strRozpoczecie=value+"."+ROZPOCZECIE_ROK;  
+        m_strRozpoczecie=(value??"").PadLeft(2,'0')+"."+ROZPOCZECIE_ROK;  
       }  
     }  
     [XmlIgnore()]  
@@ -92,7 +92,7 @@ namespace QuabeNor.Pozycje
         }  
       }  
       set {  
-        m_strRozpoczecie=ROZPOCZECIE_MIESIAC+"."+value;  
+        m_strRozpoczecie=m_strRozpoczecie.Split('.')[0].PadLeft(2,'0')+"."+value;  
       }  
     }  
     [XmlIgnore()]  
@@ -106,7 +106,7 @@ namespace QuabeNor.Pozycje
         }  
       }  
       set {  
-        m_strZakonczenie=value+"."+ZAKONCZENIE_ROK;  
+        m_strZakonczenie=(value??"").PadLeft(2,'0')+"."+ZAKONCZENIE_ROK;  
       }  
     }  
     [XmlIgnore()]  
@@ -120,7 +120,7 @@ namespace QuabeNor.Pozycje
         }  
       }  
       set {  
-        m_strZakonczenie=ZAKONCZENIE_MIESIAC+"."+value;  
+        m_strZakonczenie=m_strZakonczenie.Split('.')[0].PadLeft(2,'0')+"."+value;  
       }  
     }  
   }  
