@@ -21,6 +21,8 @@ namespace Excel
     public interface Application
     {
         Workbooks Workbooks { get; }
+        bool DisplayAlerts { get; set; }
+        void Quit();
     }
 
     public class ApplicationClass : Application
@@ -30,6 +32,15 @@ namespace Excel
         public Workbooks Workbooks
         {
             get { return m_objWorkbooks; }
+        }
+
+        public bool DisplayAlerts { get; set; }
+
+        /// <summary>
+        /// Nie ma osobnego procesu Excela do zamknięcia: skoroszyty czytają pliki przez strumienie w pamięci
+        /// </summary>
+        public void Quit()
+        {
         }
     }
 

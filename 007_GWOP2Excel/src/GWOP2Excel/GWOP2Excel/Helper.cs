@@ -50,9 +50,10 @@ namespace GWOP2Excel
             System.Globalization.CultureInfo origC =
                 System.Threading.Thread.CurrentThread.CurrentCulture;
 
+            Application excelApp = null;
             try
             {
-                Application excelApp = new ApplicationClass();
+                excelApp = new ApplicationClass();
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
                 Workbook excelWorkBook =
@@ -79,8 +80,20 @@ namespace GWOP2Excel
                 System.Threading.Thread.CurrentThread.CurrentCulture = origC;
                 throw new Exception(ex.Message);
             }
+            finally
+            {
+                ZamknijExcela(excelApp);
+            }
 
             System.Threading.Thread.CurrentThread.CurrentCulture = origC;
+        }
+
+        private static void ZamknijExcela(Application excelApp)
+        {
+            if (excelApp == null)
+                return;
+            excelApp.DisplayAlerts = false;
+            excelApp.Quit();
         }
 
         private static void ExportPozycja2Excel(ref int wiersz, CZestawienieDokumentowPozycja pozycja, 
@@ -138,6 +151,8 @@ namespace GWOP2Excel
             string connectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + FileName + ";Extended Properties=Excel 8.0;";
             oleDbConnection = new System.Data.OleDb.OleDbConnection(connectionString);
             oleDbConnection.Open();
+            try
+            {
 
             oleDbDataTable = oleDbConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
             if (oleDbDataTable != null)
@@ -246,6 +261,12 @@ namespace GWOP2Excel
                 }
             }
 
+            }
+            finally
+            {
+                oleDbConnection.Close();
+            }
+
             cWniosek.ZestawienieDokumentow_WyliczLP();
         }
 
@@ -273,9 +294,10 @@ public static void EksportZestawieniaDokumentowIG(string FileName, GWPIGObj.CWni
             System.Globalization.CultureInfo origC =
                 System.Threading.Thread.CurrentThread.CurrentCulture;
 
+            Application excelApp = null;
             try
             {
-                Application excelApp = new ApplicationClass();
+                excelApp = new ApplicationClass();
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
 
                 Workbook excelWorkBook =
@@ -301,6 +323,10 @@ public static void EksportZestawieniaDokumentowIG(string FileName, GWPIGObj.CWni
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = origC;
                 throw new Exception(ex.Message);
+            }
+            finally
+            {
+                ZamknijExcela(excelApp);
             }
 
             System.Threading.Thread.CurrentThread.CurrentCulture = origC;
@@ -358,6 +384,8 @@ public static void EksportZestawieniaDokumentowIG(string FileName, GWPIGObj.CWni
             string connectionString = @"Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + FileName + ";Extended Properties=Excel 8.0;";
             oleDbConnection = new System.Data.OleDb.OleDbConnection(connectionString);
             oleDbConnection.Open();
+            try
+            {
 
             oleDbDataTable = oleDbConnection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
             if (oleDbDataTable != null)
@@ -390,6 +418,8 @@ public static void EksportZestawieniaDokumentowIG(string FileName, GWPIGObj.CWni
                             cWniosek.PostepFinansowyPoPriorytecie.Insert(cWniosek.PostepFinansowyPoPriorytecie.IndexOf(pozycjaZZestawieniaDokumentow) + 1, cZestawienieDokumentowPozycja);
                         else
                             cWniosek.PostepFinansowyPoPriorytecie.Insert(cWniosek.PostepFinansowyPoPriorytecie.Count - 1, cZestawienieDokumentowPozycja);
+                        if (pozycjaZZestawieniaDokumentow != null)
+                            pozycjaZZestawieniaDokumentow = cZestawienieDokumentowPozycja;
 
 
                         cZestawienieDokumentowPozycja.NUMER_DOKUMENTU = numerDokumentu;
@@ -485,6 +515,12 @@ public static void EksportZestawieniaDokumentowIG(string FileName, GWPIGObj.CWni
                         }
                     }
                 }
+            }
+
+            }
+            finally
+            {
+                oleDbConnection.Close();
             }
 
             cWniosek.PrzenumerujDokumenty();
