@@ -12,7 +12,7 @@ namespace VelvoTra
         public Nullable<DateTime> DATA
         {
             get { if (m_dDataOD.HasValue == true) { return null; } return m_dData; }
-            set { m_dData = Convert.ToDateTime(value); m_dDataOD = null; m_dDataDO = null; }
+            set { m_dData = value; m_dDataOD = null; m_dDataDO = null; }
         }
         [XmlElement("DATA")]
         public string DATA_2_XML
@@ -26,7 +26,7 @@ namespace VelvoTra
         public Nullable<DateTime> DATA_OD
         {
             get { if (m_dData.HasValue == true) { return null; } return m_dDataOD; }
-            set { m_dDataOD = Convert.ToDateTime(value); m_dData = null; }
+            set { m_dDataOD = value; m_dData = null; }
         }
         [XmlElement("DATA_OD")]
         public string DATA_OD_2_XML
@@ -40,7 +40,7 @@ namespace VelvoTra
         public Nullable<DateTime> DATA_DO
         {
             get { if (m_dData.HasValue == true) { return null; } return m_dDataDO; }
-            set { m_dDataDO = Convert.ToDateTime(value); m_dData = null; }
+            set { m_dDataDO = value; m_dData = null; }
         }
         [XmlElement("DATA_DO")]
         public string DATA_DO_2_XML
@@ -60,6 +60,7 @@ namespace VelvoTra
                 if (value.Contains("-") == false)
                 {
                     m_dData = CConvert.StringToNullableDate(value);
+                    m_dDataOD = null; m_dDataDO = null;
                 }
                 else
                 {
