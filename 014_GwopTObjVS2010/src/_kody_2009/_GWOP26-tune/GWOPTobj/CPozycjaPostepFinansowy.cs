@@ -96,7 +96,7 @@ namespace GwopTObj
                 return m_dDataWystawienia; 
             }
             set { 
-                m_dDataWystawienia = Convert.ToDateTime(value);
+                m_dDataWystawienia = value;
             }
         }
         [XmlElementAttribute("DOKUMENT_DATA_WYSTAWIENIA")]
@@ -118,7 +118,7 @@ namespace GwopTObj
             }
             set
             {
-                m_dDataZaplatyPojedyncza = Convert.ToDateTime(value);
+                m_dDataZaplatyPojedyncza = value;
             }
         }
         [XmlElementAttribute("DOKUMENT_DATA_ZAPLATY_POJEDYNCZA")]
