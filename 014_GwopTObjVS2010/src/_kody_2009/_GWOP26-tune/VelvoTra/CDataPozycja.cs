@@ -25,7 +25,7 @@ namespace VelvoTra
             }
             set
             {
-                m_dData = Convert.ToDateTime(value);
+                m_dData = value;
                 m_dDataOD = null;
                 m_dDataDO = null;
             }
@@ -53,7 +53,7 @@ namespace VelvoTra
             }
             set
             {
-                m_dDataOD = Convert.ToDateTime(value);
+                m_dDataOD = value;
                 m_dData = null;
             }
         }
@@ -64,6 +64,7 @@ namespace VelvoTra
             set
             {
                 m_dDataOD = GWOPConversion.CConvert.StringToNullableDate(value);
+                if (m_dDataOD != null) m_dData = null;
             }
         }
         [XmlIgnoreAttribute]
@@ -79,7 +80,7 @@ namespace VelvoTra
             }
             set
             {
-                m_dDataDO = Convert.ToDateTime(value);
+                m_dDataDO = value;
                 m_dData = null;
             }
         }
@@ -90,6 +91,7 @@ namespace VelvoTra
             set
             {
                 m_dDataDO = GWOPConversion.CConvert.StringToNullableDate(value);
+                if (m_dDataDO != null) m_dData = null;
             }
         }
         [XmlIgnoreAttribute]
@@ -111,6 +113,8 @@ namespace VelvoTra
                 if (!value.Contains("-"))
                 {
                     m_dData = GWOPConversion.CConvert.StringToNullableDate(value);
+                    m_dDataOD = null;
+                    m_dDataDO = null;
                 }
                 else
                 {
