@@ -1739,31 +1739,37 @@ namespace GwopTObj
             dokument.FLAGA_ZADANIE = true;
             dokument.NUMER_DOKUMENTU = "INWESTYCJE";
             dokument.PARENT = this;
+            this.PostepFinansowy.Add(dokument);
 
             dokument = new CPozycjaPostepFinansowy();
             dokument.FLAGA_ZADANIE = true;
             dokument.NUMER_DOKUMENTU = "DORADZTWO";
             dokument.PARENT = this;
+            this.PostepFinansowy.Add(dokument);
 
             dokument = new CPozycjaPostepFinansowy();
             dokument.FLAGA_ZADANIE = true;
             dokument.NUMER_DOKUMENTU = "SZKOLENIA";
             dokument.PARENT = this;
+            this.PostepFinansowy.Add(dokument);
 
             dokument = new CPozycjaPostepFinansowy();
             dokument.FLAGA_ZADANIE = true;
             dokument.NUMER_DOKUMENTU = "DE MINIMIS";
             dokument.PARENT = this;
+            this.PostepFinansowy.Add(dokument);
 
             dokument = new CPozycjaPostepFinansowy();
             dokument.FLAGA_ZADANIE = true;
             dokument.NUMER_DOKUMENTU = "PROMOCJA";
             dokument.PARENT = this;
+            this.PostepFinansowy.Add(dokument);
 
             dokument = new CPozycjaPostepFinansowy();
             dokument.FLAGA_ZADANIE = true;
             dokument.NUMER_DOKUMENTU = "INNE WYDATKI";
             dokument.PARENT = this;
+            this.PostepFinansowy.Add(dokument);
 
             this.PostepFinansowy.Add(this.PostepFinansowyDajNowePodsumowanie());
         }
