@@ -87,7 +87,7 @@ namespace GWPIGObj
                 return m_dDataWystawienia; 
             }
             set { 
-                m_dDataWystawienia = Convert.ToDateTime(value);
+                m_dDataWystawienia = value;
             }
         }
         [XmlElementAttribute("DOKUMENT_DATA_WYSTAWIENIA")]
