@@ -76,7 +76,7 @@ namespace GWPIGObj
         {
             get
             {
-                return CConvert.NullableDecimalToString(m_dStopienRealizacji);
+                return CConvert.NullableDecimalToString(STOPIEN_REALIZACJI);
             }
             set
             {
