@@ -48,7 +48,7 @@ namespace OMObj
             {
                 if (value)
                     m_nFlaga = 1;
-                else
+                else if (m_nFlaga == 1)
                     m_nFlaga = 2;
             }
         }
@@ -67,7 +67,7 @@ namespace OMObj
             {
                 if (value)
                     m_nFlaga = -1;
-                else
+                else if (m_nFlaga == -1)
                     m_nFlaga = 2;
             }
         }
@@ -86,7 +86,7 @@ namespace OMObj
             {
                 if (value)
                     m_nFlaga = 0;
-                else
+                else if (m_nFlaga == 0)
                     m_nFlaga = 2;
             }
         }
