@@ -71,7 +71,7 @@ namespace Galnevio.WinFormsHelper.Classes
 
                 if (xValue == null ||yValue == null)
                 {
-                    return 0;
+                    return (_ascending ? 1 : -1) * ((xValue == null ? 0 : 1) - (yValue == null ? 0 : 1));
                 }
 
                 if (IsNumericType(info.PropertyType))
@@ -114,7 +114,7 @@ namespace Galnevio.WinFormsHelper.Classes
                    type == typeof(double) || type == typeof(byte?) || type == typeof(sbyte?) || type == typeof(short?) ||
                    type == typeof(ushort?) || type == typeof(int?) || type == typeof(uint?) ||
                    type == typeof(long?) || type == typeof(ulong?) || type == typeof(float?) ||
-                   type == typeof(double?)
+                   type == typeof(double?) || type == typeof(decimal) || type == typeof(decimal?)
                    )
                 {
                     return true;
@@ -352,7 +352,7 @@ namespace Galnevio.WinFormsHelper.Classes
         public static DataSet FilterDataSet(DataSet dsInput, string filter)
         {
             DataSet ds = new DataSet();
-            DataView dv = dsInput.Tables[0].DefaultView;
+            DataView dv = new DataView(dsInput.Tables[0]);
             dv.RowFilter = filter;
             ds.Tables.Add(dv.ToTable());
             return ds;
@@ -594,7 +594,7 @@ namespace Galnevio.WinFormsHelper.Classes
             destinationGrid.AllowUserToResizeColumns = false;
             destinationGrid.AllowUserToResizeRows = false;
             destinationGrid.EnableHeadersVisualStyles = sourceGrid.EnableHeadersVisualStyles;
-            destinationGrid.DefaultCellStyle = sourceGrid.DefaultCellStyle;
+            destinationGrid.DefaultCellStyle = sourceGrid.DefaultCellStyle.Clone();
             destinationGrid.RowsDefaultCellStyle = sourceGrid.RowsDefaultCellStyle.Clone(); //to clone - in order to not obliterate source !!!
             destinationGrid.ColumnHeadersDefaultCellStyle = sourceGrid.ColumnHeadersDefaultCellStyle;
             destinationGrid.RowTemplate = sourceGrid.RowTemplate;
