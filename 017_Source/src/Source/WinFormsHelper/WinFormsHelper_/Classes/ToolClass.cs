@@ -20,7 +20,7 @@ namespace Galnevio.WinFormsHelper.Classes
         {
             bool res = false;
             Type thisType = classItem.GetType();
-            while (thisType.BaseType != typeof(System.Object))
+            while (thisType != null && thisType != typeof(System.Object))
             {
                 if (thisType == baseType)
                 {
@@ -37,7 +37,7 @@ namespace Galnevio.WinFormsHelper.Classes
         {
             bool res = false;
             Type thisType = destType;
-            while (thisType.BaseType != typeof(System.Object))
+            while (thisType != null && thisType != typeof(System.Object))
             {
                 if (thisType == baseType)
                 {
@@ -398,7 +398,7 @@ namespace Galnevio.WinFormsHelper.Classes
                     }
                 }
 
-                System.Collections.IList li = pi.GetValue(obj, null) as System.Collections.IList;
+                System.Collections.IList li = (pi.CanRead && pi.GetIndexParameters().Length == 0) ? pi.GetValue(obj, null) as System.Collections.IList : null;
                 if (li != null)
                 {
                     foreach (object item in li)
