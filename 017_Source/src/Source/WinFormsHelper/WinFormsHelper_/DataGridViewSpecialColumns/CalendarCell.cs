@@ -20,7 +20,7 @@ namespace Galnevio.WinFormsHelper.DataGridViewSpecialColumns
                 dataGridViewCellStyle);
             CalendarEditingControl ctl = (this.DataGridView.EditingControl) as CalendarEditingControl;
             // Use the default row value when Value property is null.
-            if (this.GetValue(rowIndex) != null)
+            if (this.GetValue(rowIndex) is DateTime)
             {
                 ctl.Value = (DateTime)this.GetValue(rowIndex);
             }
@@ -59,9 +59,9 @@ namespace Galnevio.WinFormsHelper.DataGridViewSpecialColumns
 
         protected override bool SetValue(int rowIndex, object value)
         {
-            if (this.Value != null && value != null)
+            if (this.GetValue(rowIndex) is DateTime && value is DateTime)
             {
-                DateTime valTime = (DateTime)this.Value;
+                DateTime valTime = (DateTime)this.GetValue(rowIndex);
                 DateTime valDate = Classes.Utils.ConcatDateTime((DateTime)value, valTime).Value;
                 return base.SetValue(rowIndex, valDate);
             }
