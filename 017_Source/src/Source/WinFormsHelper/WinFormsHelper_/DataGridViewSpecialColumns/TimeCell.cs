@@ -19,7 +19,7 @@ namespace Galnevio.WinFormsHelper.DataGridViewSpecialColumns
                 dataGridViewCellStyle);
             TimeEditingControl ctl = this.DataGridView.EditingControl as TimeEditingControl;
             // Use the default row value when Value property is null.
-            if (this.GetValue(rowIndex) != null)
+            if (this.GetValue(rowIndex) is DateTime)
             {
                 DateTime dtVal = (DateTime)this.GetValue(rowIndex);
                 if (dtVal.Year == 1)
@@ -63,9 +63,9 @@ namespace Galnevio.WinFormsHelper.DataGridViewSpecialColumns
 
         protected override bool SetValue(int rowIndex, object value)
         {
-            if (this.Value != null && value != null)
+            if (this.GetValue(rowIndex) is DateTime && value is DateTime)
             {
-                DateTime valTime = Galnevio.WinFormsHelper.Classes.Utils.ConcatDateTime((DateTime)this.Value, (DateTime)value).Value;
+                DateTime valTime = Galnevio.WinFormsHelper.Classes.Utils.ConcatDateTime((DateTime)this.GetValue(rowIndex), (DateTime)value).Value;
                 return base.SetValue(rowIndex, valTime);
             }
             else
