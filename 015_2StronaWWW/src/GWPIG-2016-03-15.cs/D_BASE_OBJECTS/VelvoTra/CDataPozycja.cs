@@ -39,7 +39,7 @@ namespace VelvoTra
             }
             set
             {
-                m_dData = Convert.ToDateTime(value);
+                m_dData = value;
                 m_dDataOD = null;
                 m_dDataDO = null;
             }
@@ -80,7 +80,7 @@ namespace VelvoTra
             }
             set
             {
-                m_dDataOD = Convert.ToDateTime(value);
+                m_dDataOD = value;
                 m_dData = null;
             }
         }
@@ -117,7 +117,7 @@ namespace VelvoTra
             }
             set
             {
-                m_dDataDO = Convert.ToDateTime(value);
+                m_dDataDO = value;
                 m_dData = null;
             }
         }
@@ -178,6 +178,8 @@ namespace VelvoTra
                 else
                 {
                     m_dData = CConvert.StringToNullableDate(value);
+                    m_dDataOD = null;
+                    m_dDataDO = null;
                 }
             }
         }
