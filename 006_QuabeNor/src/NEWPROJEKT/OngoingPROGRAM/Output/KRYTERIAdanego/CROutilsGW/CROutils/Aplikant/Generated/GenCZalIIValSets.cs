@@ -71,7 +71,7 @@ namespace QuabeNor
                 {
                     if (value)
                         m_nFlaga = 1;
-                    else
+                    else if (m_nFlaga == 1)
                         m_nFlaga = 2;
                 }
             }
@@ -91,7 +91,7 @@ namespace QuabeNor
                 {
                     if (value)
                         m_nFlaga = -1;
-                    else
+                    else if (m_nFlaga == -1)
                         m_nFlaga = 2;
                 }
             }
@@ -111,7 +111,7 @@ namespace QuabeNor
                 {
                     if (value)
                         m_nFlaga = 0;
-                    else
+                    else if (m_nFlaga == 0)
                         m_nFlaga = 2;
                 }
             }
