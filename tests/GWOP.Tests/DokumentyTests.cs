@@ -52,9 +52,15 @@ namespace GWOP.Tests
             Assert.Equal("Fundacja Przykład", odczytany.OSekcjaA.OWnioskodawca.NAZWA);
             Assert.Equal(zalaczniki, odczytany.OZalacznikiPozostale.Zalaczniki.Count);
 
+            // formularz ustawia po kolei trzy flagi załącznika
+            odczytany.OZalacznikiPozostale.Zalaczniki[0].FLAGA_TAK = true;
+            odczytany.OZalacznikiPozostale.Zalaczniki[0].FLAGA_NIE = false;
+            odczytany.OZalacznikiPozostale.Zalaczniki[0].FLAGA_ND = false;
             List<CError> ostrzezenia = new List<CError>();
             List<CError> bledy = QuabeNor.CWniosekAplT.Sprawdz(ref ostrzezenia, odczytany, null, null, null, null, null, null, null, null);
             Assert.NotEmpty(bledy);
+            Assert.DoesNotContain(bledy, e => e.ControlName == "labelERR2" && e.ErrorDescriptionForCTRL == "Nie zaznaczono zadnej flagi: wiersz 1");
+            Assert.Contains(bledy, e => e.ControlName == "labelERR2" && e.ErrorDescriptionForCTRL == "Nie zaznaczono zadnej flagi: wiersz 2");
         }
 
         [Fact]
@@ -65,6 +71,7 @@ namespace GWOP.Tests
             ctx.WnopT.OProjekt.PROJEKT_NAZWA = "Szkolenia dla przedsiębiorców";
             int zadania = ctx.WnopT.PostepRzeczowoFinansowy.Count;
             Assert.True(zadania > 0);
+            Assert.NotNull(ctx.WnopT.DajWierszZadanieZestawienieDokumentow("INWESTYCJE"));
 
             GwopTObj.CWnopT odczytany = ZapiszIOtworz(p => GwopTObj.OBJHelper.ZapiszDoXML(p, ctx.WnopT), GwopTObj.OBJHelper.OtworzZXML);
             Assert.Equal("Szkolenia dla przedsiębiorców", odczytany.OProjekt.PROJEKT_NAZWA);

@@ -71,7 +71,9 @@ namespace GWOP.Tests
             DataTable dane;
             DataGridView dgv = Siatka(out dane);
             DataGridView filtr = new DataGridView();
+            System.Drawing.Color tlo = dgv.DefaultCellStyle.BackColor;
             GridUtils.makeFilterGrid(ref dgv, ref filtr, null);
+            Assert.Equal(tlo, dgv.DefaultCellStyle.BackColor);
             Assert.IsType<DateRangeColumn>(filtr.Columns[1]);
             Assert.IsType<DateRangeCell>(filtr.Rows[0].Cells[1]);
             Assert.IsType<TimeColumn>(filtr.Columns[2]);

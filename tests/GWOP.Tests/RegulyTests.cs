@@ -107,14 +107,18 @@ namespace GWOP.Tests
 
             // kategoria ostatniego zadania etapu 1 zostaje w etapie 1
             w.SekcjaJ_Wydatki_Tabela1_1_A_Kategoria_Dodaj(w.SekcjaJ_Wydatki_Tabela1_1_A_SzukajZadaniaPoID(zadanie11.ID));
+            List<CSekcjaJ_Wydatek> b = w.SekcjaJ_Wydatki_Tabela1_1_B;
+            w.SekcjaJ_Wydatki_Tabela1_1_Kategoria_Dodaj(b, w.SekcjaJ_Wydatki_Tabela1_1_SzukajPoID(b, zadanie11.ID), true);
             Assert.True(j[2].FLAGA_KATEGORIA);
             Assert.True(j.IndexOf(w.SekcjaJ_Wydatki_Tabela1_1_A_SzukajPoID(etap2.ID)) > 2);
 
-            // zadanie dodane za ostatnim zadaniem nie przejmuje jego kategorii
+            // zadanie dodane za ostatnim zadaniem nie przejmuje jego kategorii (tabele 1.1.A i 1.1.B)
             CsekcjaI_Zadanie zadanie12 = ObiektyTests.DodajZadanie(w, zadanie11);
             int iNowe = j.IndexOf(w.SekcjaJ_Wydatki_Tabela1_1_A_SzukajZadaniaPoID(zadanie12.ID));
             Assert.True(j[iNowe - 1].FLAGA_KWARTAL);
             Assert.True(j[iNowe + 1].FLAGA_ETAP);
+            int iNoweB = b.IndexOf(w.SekcjaJ_Wydatki_Tabela1_1_SzukajPoID(b, zadanie12.ID));
+            Assert.True(b[iNoweB - 1].FLAGA_KWARTAL);
         }
 
         [Fact]
