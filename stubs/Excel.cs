@@ -1,4 +1,4 @@
-// ZASTĘPSTWO: stand-in for the Microsoft Office Excel interop (namespace Excel) used by 007_GWOP2Excel.
+// ZASTĘPSTWO: stand-in for the Microsoft Office Excel interop (namespace Excel) used by GWOP2Excel.
 // Only the members that GWOP2Excel.Helper calls; the real work (open the template, write cells,
 // shade and align rows, save) is handed on to ClosedXML.
 using System;

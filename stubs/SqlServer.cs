@@ -1,7 +1,7 @@
 // ZASTĘPSTWO: stand-in for SQL Server, an ADO.NET provider with only what OMSQLHelper.Classes.SQLHelper uses.
 // Its tables live in a DataSet file named by the connection string ("Plik=<path>"); it answers the four
 // statements that part 001 sends - select * from [table], [dbo].[OM_InsertDictElem], [dbo].[OM_UpdateDictElem],
-// [dbo].[OM_DeleteDictElem] (001_OMSQLHelper/sql/OM_Slowniki.sql) - by really reading and changing those tables.
+// [dbo].[OM_DeleteDictElem] (OMSQLHelper/sql/OM_Slowniki.sql) - by really reading and changing those tables.
 // Registered in a program's configuration (system.data/DbProviderFactories) under the invariant name
 // "GWOP.SqlServerStandIn".
 using System;
