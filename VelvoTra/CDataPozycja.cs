@@ -65,13 +65,13 @@ namespace VelvoTra
                 else
                 {
                     char[] delimitator = {'-'};
-                    Array wytwt;
+                    Array arDaty;
                     string data;
                     if (value != "")
                     {
-                        wytwt = value.Split(delimitator);
-                        if (wytwt.Length > 0) { m_dData = null; data = wytwt.GetValue(0).ToString(); m_dDataOD = CConvert.StringToNullableDate(data); }
-                        if (wytwt.Length > 1) { data = wytwt.GetValue(1).ToString(); m_dDataDO = CConvert.StringToNullableDate(data); }
+                        arDaty = value.Split(delimitator);
+                        if (arDaty.Length > 0) { m_dData = null; data = arDaty.GetValue(0).ToString(); m_dDataOD = CConvert.StringToNullableDate(data); }
+                        if (arDaty.Length > 1) { data = arDaty.GetValue(1).ToString(); m_dDataDO = CConvert.StringToNullableDate(data); }
                     }
                 }
             }
