@@ -1315,11 +1315,8 @@ namespace QuabeNor
             int nIndex = gdzie_szukac.IndexOf(wydatek_zaznaczony);
             for (int i = nIndex + 1; i < gdzie_szukac.Count; i++)
             {
-                CSekcjaJ_Wydatek loc_objWydatek = gdzie_szukac[i];
-                if (loc_objWydatek.FLAGA_ZADANIE == true || loc_objWydatek.FLAGA_ETAP == true || loc_objWydatek.FLAGA_RAZEM == true)
-                {
+                if (gdzie_szukac[i].FLAGA_ZADANIE == true || gdzie_szukac[i].FLAGA_ETAP == true || gdzie_szukac[i].FLAGA_RAZEM == true)
                     return i;
-                }
             }
             return nIndex + 1;
         }
